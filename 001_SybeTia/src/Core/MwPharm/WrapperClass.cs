@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Properties = SybeTia.WinForms.MwPharm.Properties;
+using MwPharmProperties = SybeTia.WinForms.MwPharm.Properties;
 using SybeTia.Data.MwPharm;
 using renneRen;
 using ZedGraph;
@@ -699,7 +699,7 @@ namespace SybeTia.Core.MwPharm
                 DosMan.Settings.Targets.Cmax = Cmax;
                 // The pSSdos setting and the seven dosing intervals (2 to 48 h) are written in the
                 // same form in the standalone branch.
-                DosMan.Settings.pSSdos = Properties.Settings.Default.pssdos;
+                DosMan.Settings.pSSdos = MwPharmProperties.Settings.Default.pssdos;
                 DosMan.Settings.set_TimeUnits(1, 2.0);
                 DosMan.Settings.set_TimeUnits(2, 4.0);
                 DosMan.Settings.set_TimeUnits(3, 6.0);
@@ -806,7 +806,7 @@ namespace SybeTia.Core.MwPharm
             }
             catch (Exception e)
             {
-                if (Properties.Settings.Default.ShowOtherDrugErrorWarning)
+                if (MwPharmProperties.Settings.Default.ShowOtherDrugErrorWarning)
                 {
                     MessageBox.Show(LocalizedText.GetStringMain("119"), e.Message.ToString());
                 }
@@ -826,7 +826,7 @@ namespace SybeTia.Core.MwPharm
                     // per process even when the settings switch hides it.
                     if (WrapperClass.onlyOneWarningMessageAboutROA == false)
                     {
-                        if (Properties.Settings.Default.ShowWarningMessagePMethods)
+                        if (MwPharmProperties.Settings.Default.ShowWarningMessagePMethods)
                         {                          
                             MessageBox.Show(String.Format(LocalizedText.GetStringMain("118"), e.Message.ToString()));
                         }
@@ -1037,7 +1037,7 @@ namespace SybeTia.Core.MwPharm
                 {
                     if (WrapperClass.onlyOneWarningMessageAboutDoassingMissing == false)
                     {
-                        if (Properties.Settings.Default.ShowWarningMessageIfNoDosageUnits)
+                        if (MwPharmProperties.Settings.Default.ShowWarningMessageIfNoDosageUnits)
                         {
                             MessageBox.Show(String.Format(LocalizedText.GetStringMain("120")));
                         }
@@ -1051,7 +1051,7 @@ namespace SybeTia.Core.MwPharm
             {
                 if (WrapperClass.onlyOneWarningMessageAboutDoassingMissing == false)
                 {
-                    if (Properties.Settings.Default.ShowWarningMessageIfNoDosageUnits)
+                    if (MwPharmProperties.Settings.Default.ShowWarningMessageIfNoDosageUnits)
                     {
                         MessageBox.Show(String.Format(LocalizedText.GetStringMain("120")));
                     }
@@ -1081,7 +1081,7 @@ namespace SybeTia.Core.MwPharm
                     TActiveX.DosManX.Dosage.Regimen[TXRegType.rtIndPlan].Tint = Tint;
                     TActiveX.DosManX.Dosage.Regimen[TXRegType.rtIndPlan].Tinf = Tinf;
 
-                    TActiveX.DosManX.Settings.pSSdos = Properties.Settings.Default.pssdos;
+                    TActiveX.DosManX.Settings.pSSdos = MwPharmProperties.Settings.Default.pssdos;
                 }
 
                 // param selects the regimen type: 1 plan, 2 individual guide, 3/4 Cmax low/high,
@@ -1131,7 +1131,7 @@ namespace SybeTia.Core.MwPharm
                 }
 
                 // This sets pSSdos on the shared engine, not on the loaded DosMan used below.
-                TActiveX.DosManX.Settings.pSSdos = Properties.Settings.Default.pssdos;
+                TActiveX.DosManX.Settings.pSSdos = MwPharmProperties.Settings.Default.pssdos;
 
                 // .............. Read dosage ...................
                 IXDosage rt_dos = DosMan.Dosage;

@@ -40,6 +40,7 @@ namespace SybeTia.WinForms.MwPharm
                         {
                             Properties.Settings.Default.DynamicConnection = codeLine;
                             Data.MwPharm.DataClasses1DataContext.DynamicConnectionString = codeLine;
+                            Core.MwPharm.TModelReader.ConString = codeLine;
                         }
 
                     }
@@ -58,11 +59,20 @@ namespace SybeTia.WinForms.MwPharm
                     // Any exception while reading falls back to the local SQL Express file
                     // database, the same text as the DynamicConnection default.
                     Data.MwPharm.DataClasses1DataContext.DynamicConnectionString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=|DataDirectory|\\MwPharm.mdf;Integrated Security=True;User Instance=True;Connection Timeout=60";
+                    Core.MwPharm.TModelReader.ConString = Data.MwPharm.DataClasses1DataContext.DynamicConnectionString;
 
                     Properties.Settings.Default.DynamicConnection = "Data Source=.\\SQLEXPRESS;AttachDbFilename=|DataDirectory|\\MwPharm.mdf;Integrated Security=True;User Instance=True;Connection Timeout=60";
                 }
 
 
+
+                MwPharmLoginForm.SetLanguage(args);
+                if (!LoginForm.IsSkipLogin(args))
+                {
+                    MwPharmLoginForm login = new MwPharmLoginForm();
+                    login.LogoImage = logo;
+                    if (login.ShowDialog() != DialogResult.OK) return;
+                }
 
                 try
                 {

@@ -40,6 +40,7 @@ namespace SybeTia.WinForms.MwPharm
 
 		protected void SeniorInspectLoginForm_SettingsSaved(object sender, System.EventArgs e) {
 			DataClasses1DataContext.DynamicConnectionString = ConnectionString();
+			TModelReader.ConString = DataClasses1DataContext.DynamicConnectionString;
 			MessageBox.Show("Settings Saved \n\n"+ConnectionString());
 		}
 		

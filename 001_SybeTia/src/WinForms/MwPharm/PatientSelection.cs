@@ -8,7 +8,6 @@ using SybeTia.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Collections.Generic;
-using Inspect;
 using renneRen;
 namespace SybeTia.WinForms.MwPharm
 {

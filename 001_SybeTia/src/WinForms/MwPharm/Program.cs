@@ -49,7 +49,7 @@ namespace SybeTia.WinForms.MwPharm
                 if (System.IO.File.Exists(fileName))
                 {
                     //v pripade potreby zavolej system jako administrator programem PostInstall.exe
-                    SybeTia.Core.RunAsAdministator.StartProcess("PostInstall.exe", "");
+                    SybeTia.Core.RunAsAdministator.StartProcess("PostInstall.exe", "\"" + Application.StartupPath + "\"");
 
                     if (!Core.MwPharm.InstallRegistry.PostInstallSuccessful)
                     {
@@ -71,7 +71,7 @@ namespace SybeTia.WinForms.MwPharm
             #region set culture to english
             // Registered before the culture and ActiveX steps so failures there are also handled;
             // AppStarter registers again later.
-            SybeTia.WinForms.MwPharm.ApplicationErrorHandler.RegisterUnhandledExceptions();
+            SybeTia.WinForms.ApplicationErrorHandler.RegisterUnhandledExceptions();
                         
             string langName = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
             // A newly constructed CultureInfo is writable, so its separator can be set. Under

@@ -38,12 +38,12 @@ namespace SybeTia.Core.MwPharm
     /// Pairs a string key with an int value. The properties are read-only, but the public fields
     /// still allow both values to be changed.
     /// </summary>
-    public class ParemeterType
+    public class ROAtype
     {
         public string mykey;
         public int myvalue;
 
-        public ParemeterType(string strkey, int intvalue)
+        public ROAtype(string strkey, int intvalue)
         {
             mykey = strkey;
             myvalue = intvalue;
