@@ -140,10 +140,11 @@ namespace SybeTia.Core
                 LoadingInProgress = true;
             }
 
-            // This check runs after the flag is set, so throwing here leaves the flag true. On the
-            // worker the finally block resets it; a direct synchronous call gets no such reset.
             if (DataNeeded == null)
+            {
+                LoadingInProgress = false;
                 throw new NotImplementedException("DataNeeded event is not implemented.");
+            }
 
             DataEventArgs args = new DataEventArgs();
             args.Id = id;
@@ -153,7 +154,15 @@ namespace SybeTia.Core
             sp.Start();
             // Handlers run on the calling thread and must put the result into args.Data. The
             // measured duration covers only this call.
-            DataNeeded(this, args);
+            try
+            {
+                DataNeeded(this, args);
+            }
+            finally
+            {
+                // Cleared when this load ends, also when it throws, so the next LoadData can start.
+                LoadingInProgress = false;
+            }
 
             lastQueryDuration = sp.ElapsedMilliseconds;
 

@@ -1353,7 +1353,7 @@ namespace SybeTia.Core
             }
             else if (obj.GetType().Equals(typeof(int)))
             {
-                return ((int)obj).ToString(@"N", nfi);
+                return ((int)obj).ToString(@"N0", nfi);
             }
             else if (obj.GetType().Equals(typeof(decimal)))
             {
@@ -1382,7 +1382,7 @@ namespace SybeTia.Core
             }
             else if (obj.GetType().Equals(typeof(uint)))
             {
-                return ((uint)obj).ToString(@"N", nfi);
+                return ((uint)obj).ToString(@"N0", nfi);
             }
             else
             {
