@@ -10,6 +10,91 @@ namespace SybeTia.Data.MwPharm
 	using System.ComponentModel;
 	using System;
 
+	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="MwPharm")]
+	public partial class DataClasses1DataContext : System.Data.Linq.DataContext
+	{
+		
+		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
+		
+		public static string DynamicConnectionString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=|DataDirectory|\\MwPharm.mdf;Integrated Security=True;User Instance=True;Connection Timeout=60";
+		
+		public static bool SkipLogin;
+		
+		public static DataClasses1DataContext DynamicConnection()
+		{
+			return new DataClasses1DataContext(DynamicConnectionString);
+		}
+		
+		public DataClasses1DataContext(string connection) : 
+				base(connection, mappingSource)
+		{
+		}
+		
+		public System.Data.Linq.Table<Patient> Patients
+		{
+			get
+			{
+				return this.GetTable<Patient>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Drug> Drugs
+		{
+			get
+			{
+				return this.GetTable<Drug>();
+			}
+		}
+		
+		public System.Data.Linq.Table<History> Histories
+		{
+			get
+			{
+				return this.GetTable<History>();
+			}
+		}
+		
+		public System.Data.Linq.Table<HistoryList> HistoryLists
+		{
+			get
+			{
+				return this.GetTable<HistoryList>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Dosage> Dosages
+		{
+			get
+			{
+				return this.GetTable<Dosage>();
+			}
+		}
+		
+		public System.Data.Linq.Table<ConstantValue> ConstantValues
+		{
+			get
+			{
+				return this.GetTable<ConstantValue>();
+			}
+		}
+		
+		public System.Data.Linq.Table<ParameterValue> ParameterValues
+		{
+			get
+			{
+				return this.GetTable<ParameterValue>();
+			}
+		}
+		
+		public System.Data.Linq.Table<ParameterClass> ParameterClasses
+		{
+			get
+			{
+				return this.GetTable<ParameterClass>();
+			}
+		}
+	}
+
 		[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Doses")]
 		public class Dose : INotifyPropertyChanging, INotifyPropertyChanged
 		{
@@ -1041,6 +1126,251 @@ namespace SybeTia.Data.MwPharm
 		{
 			this.SendPropertyChanging();
 			entity.Gender = null;
+		}
+	}
+	
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Correlations")]
+	public class Correlation : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _DrugId;
+		
+		private int _PatientId;
+		
+		private EntityRef<Drug> _Drug;
+		
+		private EntityRef<Patient> _Patient;
+		
+		public Correlation()
+		{
+			this._Drug = default(EntityRef<Drug>);
+			this._Patient = default(EntityRef<Patient>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DrugId", DbType="Int NOT NULL")]
+		public int DrugId
+		{
+			get
+			{
+				return this._DrugId;
+			}
+			set
+			{
+				if ((this._DrugId != value))
+				{
+					if (this._Drug.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._DrugId = value;
+					this.SendPropertyChanged("DrugId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PatientId", DbType="Int NOT NULL")]
+		public int PatientId
+		{
+			get
+			{
+				return this._PatientId;
+			}
+			set
+			{
+				if ((this._PatientId != value))
+				{
+					if (this._Patient.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._PatientId = value;
+					this.SendPropertyChanged("PatientId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Drug_Correlation", Storage="_Drug", ThisKey="DrugId", OtherKey="DrugId", IsForeignKey=true)]
+		public Drug Drug
+		{
+			get
+			{
+				return this._Drug.Entity;
+			}
+			set
+			{
+				Drug previousValue = this._Drug.Entity;
+				if (((previousValue != value) 
+							|| (this._Drug.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Drug.Entity = null;
+						previousValue.Correlations.Remove(this);
+					}
+					this._Drug.Entity = value;
+					if ((value != null))
+					{
+						value.Correlations.Add(this);
+						this._DrugId = value.DrugId;
+					}
+					else
+					{
+						this._DrugId = default(int);
+					}
+					this.SendPropertyChanged("Drug");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Patient_Correlation", Storage="_Patient", ThisKey="PatientId", OtherKey="PatientId", IsForeignKey=true)]
+		public Patient Patient
+		{
+			get
+			{
+				return this._Patient.Entity;
+			}
+			set
+			{
+				Patient previousValue = this._Patient.Entity;
+				if (((previousValue != value) 
+							|| (this._Patient.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Patient.Entity = null;
+						previousValue.Correlations.Remove(this);
+					}
+					this._Patient.Entity = value;
+					if ((value != null))
+					{
+						value.Correlations.Add(this);
+						this._PatientId = value.PatientId;
+					}
+					else
+					{
+						this._PatientId = default(int);
+					}
+					this.SendPropertyChanged("Patient");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+	
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.ChangeLog")]
+	public class ChangeLog : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _UserId;
+		
+		private EntityRef<User> _User;
+		
+		public ChangeLog()
+		{
+			this._User = default(EntityRef<User>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserId", DbType="Int NOT NULL")]
+		public int UserId
+		{
+			get
+			{
+				return this._UserId;
+			}
+			set
+			{
+				if ((this._UserId != value))
+				{
+					if (this._User.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._UserId = value;
+					this.SendPropertyChanged("UserId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="User_ChangeLog", Storage="_User", ThisKey="UserId", OtherKey="UserId", IsForeignKey=true)]
+		public User User
+		{
+			get
+			{
+				return this._User.Entity;
+			}
+			set
+			{
+				User previousValue = this._User.Entity;
+				if (((previousValue != value) 
+							|| (this._User.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._User.Entity = null;
+						previousValue.ChangeLogs.Remove(this);
+					}
+					this._User.Entity = value;
+					if ((value != null))
+					{
+						value.ChangeLogs.Add(this);
+						this._UserId = value.UserId;
+					}
+					else
+					{
+						this._UserId = default(int);
+					}
+					this.SendPropertyChanged("User");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
 		}
 	}
 }
