@@ -50,10 +50,10 @@ namespace SybeTia.WinForms
             isCalling = (r == DialogResult.Yes);
             switch (r)
             {
-                case DialogResult.Yes: return DialResult.Connected;
-                // No reports Busy for any call the other side did not answer.
-                case DialogResult.No: return DialResult.Busy;
-                case DialogResult.Cancel: return DialResult.Cancel;
+                case DialogResult.Yes: return DialResult.Answered;
+                // No reports Unanswered for any call the other side did not answer.
+                case DialogResult.No: return DialResult.Unanswered;
+                case DialogResult.Cancel: return DialResult.Canceled;
                 // Closing the box counts as Cancel, so this branch covers only other results.
                 default: return DialResult.Failed;
             }

@@ -302,6 +302,13 @@ namespace SybeTia.WinForms
             // Raised only after the settings have been persisted.
             if (SettingsSaved != null) SettingsSaved(this, null);
         }
+
+        /// <summary>
+        /// Called after a successful login or a skipped one; a product's dialog loads its user data here.
+        /// </summary>
+        protected virtual void LoadSqlUserInfo()
+        {
+        }
         #endregion
 
         #region Login
