@@ -175,6 +175,7 @@ namespace mw_ModManX
 	{
 		SYM_EXT = 0,
 		SYM_VAR = 1,
+		sdVariable = 1,
 		SYM_PAR = 2,
 		SYM_TMP = 3,
 		SYM_CON = 4,
@@ -237,230 +238,28 @@ namespace mw_ModManX
 		ZERO_APPROACH = 0,
 		ZERO_CONVERT = 1,
 	}
+	/// <summary>
+	/// stNone (-1, as SYM_ANY) stands for any symbol type.
+	/// </summary>
+	public enum TSymbolTypes
+	{
+		stNone = -1,
+	}
 	#endregion
 
-	#region The class XClsInfo
+	#region Coclass interfaces
 	/// <summary>
-	/// ComImport makes the runtime create the registered COM object for this GUID; the extern
-	/// members have no managed body and are dispatched into it.
+	/// new XModMan() creates the managed model-manager stand-in named by CoClass.
 	/// </summary>
 	[ComImport]
-	[Guid("A86B109D-A399-4EAA-A7C7-FFA614403786")]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[ClassInterface((short)0)]
-	public class XClsInfoClass : IXClsInfo, XClsInfo
-	{
-		/// <summary>Sub-Models in Objects and Classes</summary>
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[DispId(2)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XSubModel SubModels([In, MarshalAs(UnmanagedType.Struct)] object ClsID);
-		/// <summary>
-		/// The symbol and class identifiers are marshalled as VARIANTs; ClsID is optional and is
-		/// sent as a missing VARIANT when not given.
-		/// </summary>
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[DispId(5)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XSymbol Symbols([In] TSymType SymType, [In, MarshalAs(UnmanagedType.Struct)] object SymID, [Optional, MarshalAs(UnmanagedType.Struct)] object ClsID);
-	}
-	#endregion
-
-	#region The class XCorrelationClass
-	/// <summary>
-	/// The interop layer resolves every member by its DispId, so a DispId must match the engine's
-	/// number for that member.
-	/// </summary>
-	[ComImport]
-	[Guid("067D7F36-A6E7-410A-859B-E59E16A433FE")]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[ClassInterface((short)0)]
-	public class XCorrelationClass : IXCorrelation, XCorrelation
-	{
-		/// <summary>
-		/// TypeLibFunc 0x40 marks the member hidden in the type library; it stays callable.
-		/// </summary>
-		[DispId(5)]
-		[TypeLibFunc((short)0x40)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XCorrelation _Correlations([In] int SymIndex1, [In] int SymIndex2);
-	}
-	#endregion
-
-
-	#region The class XModInfoClass
-	[ComImport]
-	[Guid("554BB455-9821-493E-A212-5243C6E6FAAA")]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[ClassInterface((short)0)]
-	public class XModInfoClass : IXModInfo, XModInfo
-	{
-		/// <summary>Sub-Models in Objects and Classes</summary>
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[DispId(25)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XSubModel SubModels([In, MarshalAs(UnmanagedType.Struct)] object ObjID);
-		/// <summary>
-		/// When ObjID is omitted, it is passed as a missing VARIANT.
-		/// </summary>
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[DispId(26)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XSymbol Symbols([In] TSymType SymType, [In, MarshalAs(UnmanagedType.Struct)] object SymID, [Optional, MarshalAs(UnmanagedType.Struct)] object ObjID);
-		/// <summary>returns any observations in the object</summary>
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[DispId(27)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XObservation Observations([In] int ObsIndex, TSymType SymType = TSymType.SYM_ANY, int SymIndex = -1, int ObjIndex = -1);
-		/// <summary>returns any correlations in the symbol</summary>
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[DispId(28)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XCorrelation Correlations([In] int SymIndex1, [In] int SymIndex2);
-	}
-	#endregion
-
-
-	#region The class XModManClass
-	/// <summary>
-	/// The source-interface name ends in a double null because ComSourceInterfaces takes a
-	/// null-separated list.
-	/// </summary>
-	[ComImport]
-	[Guid("94A5E4B5-17D0-4325-B05E-4A31E3B789E7")]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[ClassInterface((short)0)]
-	[ComSourceInterfaces("mw_ModManX.IXModManEvents\0\0")]
-	public class XModManClass : IXModMan, XModMan, IXModManEvents_Event
-	{
-		/// <summary>reset; load class file; rebuild everything</summary>
-		[DispId(1)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void LoadClasses([In, MarshalAs(UnmanagedType.BStr)] string Filename);
-
-		/// <summary>loads an MMX formatted model file</summary>
-		[DispId(2)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void LoadModel([In, MarshalAs(UnmanagedType.BStr)] string Filename);
-
-		/// <summary>removes all model information</summary>
-		[DispId(3)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void ClearModel();
-
-		/// <summary>
-		/// Unlike the members documented as "reset; ...", this call only resets and does not load,
-		/// simulate or optimize.
-		/// </summary>
-		[DispId(4)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Reset();
-
-		/// <summary>reset; simulate model</summary>
-		[DispId(5)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Simulate();
-
-		/// <summary>reset; parameter estimation run</summary>
-		[DispId(6)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Optimize();
-
-		/// <summary>run any check and/or calc functions defined in the model</summary>
-		[DispId(7)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void BuildModel(TCalcMode Mode = TCalcMode.CALC_AUTO, TCommand Cmd = TCommand.CMD_AUTO);
-
-		/// <summary>loads an MMX formatted model from a string</summary>
-		[DispId(8)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void LoadModelFromString([In, MarshalAs(UnmanagedType.BStr)] string Filename, [In, MarshalAs(UnmanagedType.BStr)] string Buffer, [In] int Count);
-
-		/// <summary>removes all class information</summary>
-		[DispId(15)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void ClearClasses();
-
-		/// <summary>Monte-Carlo simulation</summary>
-		[DispId(17)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void MonteCarlo();
-	}
-	#endregion
-
-
-	#region The class XObservationClass
-	[ComImport]
-	[Guid("DB74F56E-0B7B-4918-9084-3FAA06E49690")]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[ClassInterface((short)0)]
-	public class XObservationClass : IXObservation, XObservation
-	{
-		/// <summary>
-		/// The defaults of -1 and SYM_ANY match the filter defaults of Observations on
-		/// XModInfoClass.
-		/// </summary>
-		[DispId(18)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XObservation _Observations([In] int ObsIndex, TSymType SymType = TSymType.SYM_ANY, int SymIndex = -1, int ObjIndex = -1);
-	}
-	#endregion
-
-
-	#region The class XSubModelClass
-	[ComImport]
-	[Guid("F0E31ABA-3BAC-4183-8D45-177BAD197539")]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[ClassInterface((short)0)]
-	public class XSubModelClass : IXSubModel, XSubModel
-	{
-		/// <summary>
-		/// Hidden in the type library like the other members whose names start with an underscore.
-		/// </summary>
-		[DispId(23)]
-		[TypeLibFunc((short)0x40)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XSubModel _SubModels([In, MarshalAs(UnmanagedType.Struct)] object ObjID);
-		[DispId(1)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XSymbol Symbols([In] TSymType SymType, [In, MarshalAs(UnmanagedType.Struct)] object SymID);
-	}
-	#endregion
-
-
-	#region The class XSymbolClass
-	[ComImport]
-	[Guid("6ACE8969-070E-4DBB-BB99-B9924FF96F40")]
-	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[ClassInterface((short)0)]
-	public class XSymbolClass : IXSymbol, XSymbol
-	{
-		/// <summary>
-		/// Here ObjID takes no Optional attribute, so every caller must pass a value.
-		/// </summary>
-		[DispId(28)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XSymbol _Symbols([In] TSymType SymType, [In, MarshalAs(UnmanagedType.Struct)] object SymID, [In, MarshalAs(UnmanagedType.Struct)] object ObjID);
-		[DispId(1)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XObservation Observations([In] int ObsIndex);
-		[DispId(15)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern XCorrelation Correlations([In] int SymIndex);
-		/// <summary>
-		/// The result is the one entry that PropIndex picks out: value, low, high, average, median
-		/// or MDS.
-		/// </summary>
-		[DispId(30)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern double PropValue([In] TPropValue PropIndex);
-	}
+	[Guid("0318E7BB-21AC-4F0E-B0F7-EDDE4256CF2C")]
+	[CoClass(typeof(XModManClass))]
+	public interface XModMan : IXModMan, IXModManEvents_Event { }
+	public interface XModInfo : IXModInfo { }
+	public interface XSymbol : IXSymbol { }
+	public interface XSubModel : IXSubModel { }
+	public interface XClsInfo : IXClsInfo { }
+	public interface XObservation : IXObservation { }
+	public interface XCorrelation : IXCorrelation { }
 	#endregion
 }

@@ -119,6 +119,7 @@ namespace mw_ModManX
         [DispId (28)]
         [return: MarshalAs (UnmanagedType.Interface)]
         XCorrelation Correlations ([In] int SymIndex1, [In] int SymIndex2);
+        double Tsim { get; }
     }
     
     /// <summary>
@@ -176,6 +177,10 @@ namespace mw_ModManX
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(17)]
         void MonteCarlo();
+        
+        IXModFile ModFile { get; }
+        
+        XModInfo ModInfo { get; }
     }
     
     /// <summary>
@@ -246,6 +251,14 @@ namespace mw_ModManX
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void IXModManEvents_McsOutputEventHandler([System.Runtime.InteropServices.InAttribute()] int OutIndex, [System.Runtime.InteropServices.InAttribute()] int Nsim, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] ref bool Break);
+    
+    /// <summary>
+    /// Interface IXModManEvents_Event: the events as .NET events.
+    /// </summary>
+    public interface IXModManEvents_Event
+    {
+        event IXModManEvents_SimOutputEventHandler SimOutput;
+    }
     
     /// <summary>
     /// sinkhelper class for events in Interface IXModManEvents.
@@ -379,7 +392,7 @@ namespace mw_ModManX
     /// <summary>
     /// Event prover for exposing a typed event to the user.
     /// </summary>
-    internal sealed class IXModManEvents_EventProvider : IXModManEvents_Event, System.IDisposable
+    internal sealed class IXModManEvents_EventProvider : System.IDisposable
     {
         /// <summary>
         /// A reference to the IConnectionPointContainer.
@@ -934,6 +947,10 @@ namespace mw_ModManX
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(30)]
         double PropValue([System.Runtime.InteropServices.InAttribute()] TPropValue PropIndex);
+        
+        double Value { get; set; }
+        
+        byte State { get; set; }
     }
     
     /// <summary>
@@ -960,6 +977,8 @@ namespace mw_ModManX
         CALC_FAST = 0,
         CALC_SAFE = 1,
         CALC_TRACE = 2,
+        cmSimulation = 0,
+        mcSimult = 0,
     }
     
     /// <summary>
@@ -976,6 +995,7 @@ namespace mw_ModManX
         CMD_SIMULATE = 0,
         CMD_OPTIMIZE = 1,
         CMD_MCS = 2,
+        cmdNone = 3,
     }
 
     [Guid ("78D6D255-EA1C-45D1-8EB5-E24A45EAD28F")]

@@ -1,0 +1,4 @@
+[GENERAL]
+Resolution=100
+[SIMULATION]
+Duration=24
