@@ -15,10 +15,9 @@ Iinj		Disp
 [CONSTANTS]
 Sys.Toff	01-01-2009 08:00
 [VARIABLES]
-Pat.Bw		70		1
 Disp.C1		0		1
 [PARAMETERS]
-Disp.V1d	0.7		1		0.1		0
+Disp.V1d	49			1		0.1		0
 Disp.CLm	2		1		0.2		0
 Disp.fr		0.5		1		0.1		0
 [EVENTS]

@@ -1,5 +1,5 @@
 // The model-manager stand-in: classes, model file, model building and the simulation of a linear
-// compartment model (object Disp: V1d..V3d in L/kg of Pat.Bw, CL = CLm + fr * Pat.CLcr, CL12, CL13 in L/h).
+// compartment model (object Disp: V1d..V3d in L; CL = CLm + fr * Pat.CLcr, CL12, CL13 in L/h).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -95,8 +95,8 @@ namespace mw_ModManX
 		{
 			Reset();
 			XModInfoClass m = modInfo;
-			double bw = m.P("Pat.Bw"), v1 = m.P("Disp.V1d") * bw, v2 = m.P("Disp.V2d") * bw, v3 = m.P("Disp.V3d") * bw;
-			if (v1 <= 0) throw new COMException("Disp.V1d and Pat.Bw must be positive");
+			double v1 = m.P("Disp.V1d"), v2 = m.P("Disp.V2d"), v3 = m.P("Disp.V3d");
+			if (v1 <= 0) throw new COMException("Disp.V1d must be positive");
 			double q2 = m.P("Disp.CL12"), q3 = m.P("Disp.CL13");
 			double k1 = (m.P("Disp.CLm") + m.P("Disp.fr") * m.P("Pat.CLcr") + q2 + q3) / v1, k21 = q2 > 0 ? q2 / v2 : 0, k31 = q3 > 0 ? q3 / v3 : 0;
 			double dur = Num(modFile.ReadString("SIMULATION", "Duration", "0"));
