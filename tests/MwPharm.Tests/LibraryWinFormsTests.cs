@@ -1,0 +1,100 @@
+using System.Drawing;
+using System.Windows.Forms;
+using SybeTia.WinForms;
+using Xunit;
+
+namespace MwPharm.Tests
+{
+    public class LibraryWinFormsTests
+    {
+        class TestLoginForm : LoginForm
+        {
+            public char PasswordChar { get { return edPassword.PasswordChar; } }
+            public string Text(string key) { return GetString(key); }
+        }
+
+        static Bitmap Draw(Control control, int width, int height)
+        {
+            control.Size = new Size(width, height);
+            Bitmap bitmap = new Bitmap(width, height);
+            control.DrawToBitmap(bitmap, new Rectangle(0, 0, width, height));
+            return bitmap;
+        }
+
+        [Fact]
+        public void ColorMapCreateJet()
+        {
+            Color[] colors = ColorMap.Create(ColorMapType.Jet, 4, 255);
+            Assert.Equal(new[] { Color.FromArgb(0, 0, 127), Color.FromArgb(0, 127, 255), Color.FromArgb(127, 255, 127), Color.FromArgb(255, 127, 0) }, colors);
+        }
+
+        [Fact]
+        public void ColorMixerHslRoundTrip()
+        {
+            double h, s, l;
+            ColorMixer.RGB2HSL(Color.FromArgb(64, 128, 192), out h, out s, out l);
+            Assert.Equal(210, h, 6);
+            Assert.Equal(0.504, s, 3);
+            Assert.Equal(Color.FromArgb(64, 128, 192), ColorMixer.HSL2RGB(h, s, l));
+        }
+
+        [Fact]
+        public void ColorMapPanelDrawsItsColors()
+        {
+            Color[] colors = ColorMap.Create(ColorMapType.Hot, 4, 0, 1, 255);
+            Bitmap bitmap = Draw(new ColorMapPanel { ColorMapType = ColorMapType.Hot, ColorCount = 4 }, 40, 10);
+            Assert.Equal(colors[0].ToArgb(), bitmap.GetPixel(5, 5).ToArgb());
+            Assert.Equal(colors[3].ToArgb(), bitmap.GetPixel(35, 5).ToArgb());
+        }
+
+        [Fact]
+        public void ColorProgressBarFillsUpToValue()
+        {
+            ColorProgressBar bar = new ColorProgressBar { ForeColor = Color.Blue };
+            bar.RangeColors.Add(new RangeColor { Minimum = 0, Maximum = 100, BarColor = Color.Red });
+            bar.Value = 50;
+            Bitmap bitmap = Draw(bar, 100, 20);
+            Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(25, 8).ToArgb());
+            Assert.NotEqual(Color.Red.ToArgb(), bitmap.GetPixel(75, 8).ToArgb());
+        }
+
+        [Fact]
+        public void HistoryBarColorsWarnings()
+        {
+            HistoryBar bar = new HistoryBar { History = new double[] { 100, 180 }, LastValueIsFirst = false, BarColor = Color.Blue, UpperWarningColor = Color.Lime };
+            Bitmap bitmap = Draw(bar, 20, 100);
+            Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(5, 80).ToArgb());
+            Assert.Equal(bar.BackColor.ToArgb(), bitmap.GetPixel(5, 20).ToArgb());
+            Assert.Equal(Color.Lime.ToArgb(), bitmap.GetPixel(15, 15).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(15, 80).ToArgb());
+        }
+
+        [Fact]
+        public void StandardFaceSetup()
+        {
+            DataGridView grid = new DataGridView { ReadOnly = true };
+            StandardFace.Setup(grid);
+            Assert.False(grid.RowHeadersVisible);
+            Assert.Equal(DataGridViewSelectionMode.FullRowSelect, grid.SelectionMode);
+            Assert.Equal(18, grid.RowTemplate.Height);
+        }
+
+        [Fact]
+        public void LoginFormIsSkipLogin()
+        {
+            Assert.True(LoginForm.IsSkipLogin(new[] { "-en", "/SkipLogin" }));
+            Assert.False(LoginForm.IsSkipLogin(new[] { "-en" }));
+        }
+
+        [Fact]
+        public void LoginFormTexts()
+        {
+            using (TestLoginForm form = new TestLoginForm())
+            {
+                Assert.Equal('*', form.PasswordChar);
+                Assert.Equal("Warning", form.Text("msgWarning"));
+                Assert.Equal("", form.Text("msgMissing"));
+            }
+        }
+    }
+}
