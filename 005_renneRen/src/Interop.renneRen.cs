@@ -299,9 +299,12 @@ namespace renneRen
 
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
+
+        event IXDosManEvents_SimOutputEventHandler IXDosManEvents_Event.SimOutput { add { add_SimOutput(value); } remove { remove_SimOutput(value); } }
+        event IXDosManEvents_DatOutputEventHandler IXDosManEvents_Event.DatOutput { add { add_DatOutput(value); } remove { remove_DatOutput(value); } }
+        event IXDosManEvents_DosOutputEventHandler IXDosManEvents_Event.DosOutput { add { add_DosOutput(value); } remove { remove_DosOutput(value); } }
     }
 
     /// <summary>
@@ -322,6 +325,18 @@ namespace renneRen
         void  DosOutput([In] int i, [In, Out] ref bool Break);
     }
 
+    [ComVisible(false)]
+    public interface IXDosManEvents_Event
+    {
+        event IXDosManEvents_SimOutputEventHandler SimOutput;
+        event IXDosManEvents_DatOutputEventHandler DatOutput;
+        event IXDosManEvents_DosOutputEventHandler DosOutput;
+    }
+
+    public interface XDrugVector { }
+    public interface XParameter { }
+    public interface IXFitInfo { }
+
     /// <summary>
     /// The engine interfaces below are dual and ComImport. Managed calls go through the vtable slot
     /// given by each method's position in the declaration, so reordering members breaks calls even
@@ -334,6 +349,24 @@ namespace renneRen
         void  Reset();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
         void  CalcParms();
+        IXDrugParm NormParm { get; }
+    }
+
+    public interface IXDrugParm
+    {
+        byte Ncomp { get; set; }
+        double CLm { get; set; }
+        double CLr { get; set; }
+        double V1 { get; set; }
+        double fd { get; set; }
+        double CL12 { get; set; }
+        double V2 { get; set; }
+        double CL13 { get; set; }
+        double V3 { get; set; }
+        double Vmax { get; set; }
+        double Km { get; set; }
+        double F { get; set; }
+        double ka { get; set; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("2FBA0E4D-96DD-4806-8587-B4554AA44FD8")]
@@ -366,6 +399,23 @@ namespace renneRen
         void  Reset();
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void  CalcParms();
+        double Bw { get; set; }
+        double Bh { get; set; }
+        double Age { get; set; }
+        TXSex Sex { get; set; }
+        TXRace Race { get; set; }
+        TXRFunc RFunc { get; set; }
+        double Ccr { get; set; }
+        double Ccr0 { get; set; }
+        double dt { get; set; }
+        double LF { get; set; }
+        double VF { get; set; }
+        double CLcr { get; set; }
+        double CrCor { get; }
+        double Bsa { get; }
+        double Bmi { get; }
+        double Lbm { get; }
+        double Pcr { get; }
     }
 
     [ComImport, Guid("A3C23E25-9491-49E9-A65D-88559E7B5D15"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
@@ -392,6 +442,20 @@ namespace renneRen
         void  ClearDoseUnits();
         [DispId(12), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void  ClearTimeUnits();
+        void  set_DoseUnits(int Index, double Value);
+        IXTargets Targets { get; }
+        double pSSdos { get; set; }
+        double Tpeak { get; set; }
+        double Ttrough { get; set; }
+        TXDLTarget DLTarget { get; set; }
+        TXDMTarget DMTarget { get; set; }
+    }
+
+    public interface IXTargets
+    {
+        double Cmin { get; set; }
+        double Cmax { get; set; }
+        double Cav { get; set; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("967E3FB5-FDE3-40CD-BF40-D00ECD950B3E")]
@@ -407,7 +471,18 @@ namespace renneRen
         void  Save([MarshalAs(UnmanagedType.BStr), In] string FileName);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(11)]
         void  Load([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+        IXPatient Patient { get; }
+        IXDrug Drug { get; }
+        IXSettings Settings { get; }
+        IXDosage Dosage { get; }
+        IXDatabase Database { get; }
     }
+
+    /// <summary>
+    /// new XDosMan() creates the managed dosing-engine stand-in named by CoClass.
+    /// </summary>
+    [ComImport, Guid("967E3FB5-FDE3-40CD-BF40-D00ECD950B3E"), CoClass(typeof(XDosManClass))]
+    public interface XDosMan : IXDosMan { }
 
     [ComImport, Guid("F5BF1488-517C-411F-B883-0E795212838F"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IXDatabase
@@ -427,6 +502,13 @@ namespace renneRen
         void  Extract();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(13)]
         void  Load();
+        IXUnitInfo UnitInfo { get; }
+    }
+
+    public interface IXUnitInfo
+    {
+        string DoseUnit { get; }
+        string ConcUnit { get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("8526F3BA-F902-4B4A-9FD5-AFEDC0E58A57")]
@@ -464,6 +546,28 @@ namespace renneRen
         void  CalcUnits();
     }
 
+    public interface XRegimen : IXRegimen { }
+
+    public interface IXRegimen
+    {
+        string Name { get; }
+        double Dl { get; set; }
+        double Dm { get; set; }
+        double Tint { get; set; }
+        double Tinf { get; set; }
+        int Ndos { get; set; }
+        TXRoaType Roa { get; set; }
+        bool NoCalc { get; set; }
+    }
+
+    public interface IXProfile
+    {
+        string Name { get; }
+        double Cmin { get; }
+        double Cmax { get; }
+        double pSS { get; }
+    }
+
     /// <summary>
     /// The explicit numbers are what cross to the engine, so members are listed in no particular
     /// order. Changing a value changes what the engine receives.
@@ -497,14 +601,17 @@ namespace renneRen
     {
         DL_TARGET_AUTO = 0,
         DL_TARGET_MAX = 1,
-        DL_TARGET_MIN = 2
+        DL_TARGET_MIN = 2,
+        dlPeak = 1
     }
 
     [Guid("35123904-9734-4836-9C3A-68E51E9B1314")]
     public enum TXDMTarget
     {
         DM_TARGET_AVERAGE = 1,
-        DM_TARGET_MIN_MAX = 0
+        DM_TARGET_MIN_MAX = 0,
+        dmCmin = 0,
+        dmCav = 1
     }
 
     [Guid("B183372A-B2F4-41FF-97B8-5D1BB4CB25B3")]
@@ -643,7 +750,17 @@ namespace renneRen
         MDRD = 0,
         MDRD_IDMS = 7,
         SCHWARTZ = 5,
-        USER = 6
+        USER = 6,
+        Rfnone = 0,
+        Ckd_Epi = 1,
+        Cockcroft_Gault = 2,
+        Cockcroft_Gault_Ethnic = 3,
+        Jelliffe = 4,
+        Jelliffe_Eth_Age30 = 5,
+        Jelliffe_Eth_Age50 = 6,
+        Jelliffe_Eth = 7,
+        Frc = 8,
+        Cg = 2
     }
 
     [Guid("E0E1A1F7-04CE-4F96-B76B-740AEC75372E")]
@@ -651,7 +768,10 @@ namespace renneRen
     {
         CAUCASIAN = 0,
         MONGOLOID = 2,
-        NEGROID = 1
+        NEGROID = 1,
+        stWhite = 0,
+        stBlack = 1,
+        stUnspec = 2
     }
 
     [Guid("8BA8B9F7-6A98-4461-90EA-D660FA8F35B9")]
@@ -666,7 +786,18 @@ namespace renneRen
         REG_P3 = 8,
         REG_P4 = 9,
         REG_STD = 5,
-        REG_USR = 0
+        REG_USR = 0,
+        rtIndPlan = 0,
+        rtIndGui = 1,
+        rgtDaily = 1,
+        rgtMaintenance = 2,
+        rgtAlternate = 3,
+        rgtAdjusted = 4,
+        rgtRescue = 5,
+        rtCmax1L = 6,
+        rtCmax1H = 7,
+        rtCmin1L = 8,
+        rtCmin1H = 9
     }
 
     [Guid("61A99905-6854-4142-931B-748B532F065A")]
@@ -675,14 +806,24 @@ namespace renneRen
         ROA_EV = 3,
         ROA_IF = 1,
         ROA_IFS = 2,
-        ROA_IN = 0
+        ROA_IN = 0,
+        staInjection = 0,
+        staInfusionR = 1,
+        staInfusionS = 2,
+        staOral = 3,
+        roaIntravenous = 0,
+        roaInfusion = 1,
+        roaInfSimple = 2,
+        roaBolus = 3
     }
 
     [Guid("FC6E6146-882D-41B1-B984-2D86428FDCAF")]
     public enum TXSex
     {
         FEMALE = 1,
-        MALE = 0
+        MALE = 0,
+        stMale = 0,
+        stFemale = 1
     }
 
     [Guid("E063431E-A92C-4AC2-AC85-93AF097C74C6")]
