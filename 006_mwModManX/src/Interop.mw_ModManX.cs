@@ -128,7 +128,7 @@ namespace mw_ModManX
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
     [System.Runtime.InteropServices.GuidAttribute("0318E7BB-21AC-4F0E-B0F7-EDDE4256CF2C")]
-    public interface IXModMan
+    public interface IXModMan : IXModManEvents_Event
     {
         /// <summary>
         /// These methods are not PreserveSig, so a failing HRESULT from the engine is raised as a
