@@ -881,7 +881,7 @@ namespace SybeTia.Core.MwPharm
                 IXSettings rt_set = ((IXDosMan)(DosMan)).Settings;
                 IXTargets rt_targ = ((IXSettings)((IXDosMan)(DosMan)).Settings).Targets;
                 IXDosage rt_dos = ((IXDosMan)(DosMan)).Dosage;
-                IXRegimen rt_reg = ((IXDosage)((IXDosMan)(DosMan)).Dosage).get_Regimen(TXRegType.rtIndGui);
+                IXRegimen rt_reg = ((IXDosage)((IXDosMan)(DosMan)).Dosage).Regimen(TXRegType.rtIndGui);
 
                 // Ccr is set before CalcParms so the derived patient values use it; values
                 // assigned after CalcParms would not be reflected.
@@ -973,7 +973,7 @@ namespace SybeTia.Core.MwPharm
                 // TXRegType, so the enum must define values for every index in that range.
                 for (; !(i > 9); i++)
                 {
-                    WrapperClass.PrintRegimen(rt_dos.get_Regimen((TXRegType)i), DosMan);
+                    WrapperClass.PrintRegimen(rt_dos.Regimen((TXRegType)i), DosMan);
                 }
 
                 try
@@ -1075,11 +1075,11 @@ namespace SybeTia.Core.MwPharm
             {
                 if (used == true)
                 {
-                    TActiveX.DosManX.Dosage.Regimen[TXRegType.rtIndPlan].Dl = Dl;
-                    TActiveX.DosManX.Dosage.Regimen[TXRegType.rtIndPlan].Dm = Dm;
-                    TActiveX.DosManX.Dosage.Regimen[TXRegType.rtIndPlan].Ndos = Ndos;
-                    TActiveX.DosManX.Dosage.Regimen[TXRegType.rtIndPlan].Tint = Tint;
-                    TActiveX.DosManX.Dosage.Regimen[TXRegType.rtIndPlan].Tinf = Tinf;
+                    TActiveX.DosManX.Dosage.Regimen(TXRegType.rtIndPlan).Dl = Dl;
+                    TActiveX.DosManX.Dosage.Regimen(TXRegType.rtIndPlan).Dm = Dm;
+                    TActiveX.DosManX.Dosage.Regimen(TXRegType.rtIndPlan).Ndos = Ndos;
+                    TActiveX.DosManX.Dosage.Regimen(TXRegType.rtIndPlan).Tint = Tint;
+                    TActiveX.DosManX.Dosage.Regimen(TXRegType.rtIndPlan).Tinf = Tinf;
 
                     TActiveX.DosManX.Settings.pSSdos = MwPharmProperties.Settings.Default.pssdos;
                 }
@@ -1088,31 +1088,31 @@ namespace SybeTia.Core.MwPharm
                 // 5/6 Cmin low/high; any other value gives the guide regimen.
                 if ((param == 1))
                 {
-                    return TActiveX.DosManX.Dosage.Regimen[TXRegType.rtIndPlan];
+                    return TActiveX.DosManX.Dosage.Regimen(TXRegType.rtIndPlan);
                 }
                 else if ((param == 2))
                 {
-                    return TActiveX.DosManX.Dosage.Regimen[TXRegType.rtIndGui];
+                    return TActiveX.DosManX.Dosage.Regimen(TXRegType.rtIndGui);
                 }
                 else if ((param == 3))
                 {
-                    return TActiveX.DosManX.Dosage.Regimen[TXRegType.rtCmax1L];
+                    return TActiveX.DosManX.Dosage.Regimen(TXRegType.rtCmax1L);
                 }
                 else if ((param == 4))
                 {
-                    return TActiveX.DosManX.Dosage.Regimen[TXRegType.rtCmax1H];
+                    return TActiveX.DosManX.Dosage.Regimen(TXRegType.rtCmax1H);
                 }
                 else if ((param == 5))
                 {
-                    return TActiveX.DosManX.Dosage.Regimen[TXRegType.rtCmin1L];
+                    return TActiveX.DosManX.Dosage.Regimen(TXRegType.rtCmin1L);
                 }
                 else if ((param == 6))
                 {
-                    return TActiveX.DosManX.Dosage.Regimen[TXRegType.rtCmin1H];
+                    return TActiveX.DosManX.Dosage.Regimen(TXRegType.rtCmin1H);
                 }
                 else
                 {
-                    return TActiveX.DosManX.Dosage.Regimen[TXRegType.rtIndGui];
+                    return TActiveX.DosManX.Dosage.Regimen(TXRegType.rtIndGui);
                 }
             }
             else
@@ -1137,14 +1137,14 @@ namespace SybeTia.Core.MwPharm
                 IXDosage rt_dos = DosMan.Dosage;
                 IXPatient rt_pat = DosMan.Patient;
 
-                IXRegimen rt_reg_HO = DosMan.Dosage.Regimen[TXRegType.rtIndPlan];
-                IXRegimen rt_reg_CIR = DosMan.Dosage.Regimen[TXRegType.rtIndGui];
+                IXRegimen rt_reg_HO = DosMan.Dosage.Regimen(TXRegType.rtIndPlan);
+                IXRegimen rt_reg_CIR = DosMan.Dosage.Regimen(TXRegType.rtIndGui);
 
-                IXRegimen rt_reg_ROW_HO_ising = DosMan.Dosage.Regimen[TXRegType.rtCmax1L];
-                IXRegimen rt_reg_HO_IR = DosMan.Dosage.Regimen[TXRegType.rtCmax1H];
+                IXRegimen rt_reg_ROW_HO_ising = DosMan.Dosage.Regimen(TXRegType.rtCmax1L);
+                IXRegimen rt_reg_HO_IR = DosMan.Dosage.Regimen(TXRegType.rtCmax1H);
 
-                IXRegimen rt_reg_ROW_HO_ising_zav = DosMan.Dosage.Regimen[TXRegType.rtCmin1L];
-                IXRegimen rt_reg_HO_IR_zav = DosMan.Dosage.Regimen[TXRegType.rtCmin1H];
+                IXRegimen rt_reg_ROW_HO_ising_zav = DosMan.Dosage.Regimen(TXRegType.rtCmin1L);
+                IXRegimen rt_reg_HO_IR_zav = DosMan.Dosage.Regimen(TXRegType.rtCmin1H);
 
                 // read patient ... 
                 var db = DataClasses1DataContext.DynamicConnection();
