@@ -12,7 +12,10 @@ namespace SybeTia.Core.MwPharm
 		{
 			get
 			{
-				RegistryKey key = Registry.LocalMachine.OpenSubKey(RegistryOperatorConsoleCodeRegKey);
+				// Closed after reading, so a value written since by another process (PostInstall) is read
+				// again rather than taken from this process's cache of the key.
+				using (RegistryKey key = Registry.LocalMachine.OpenSubKey(RegistryOperatorConsoleCodeRegKey))
+				{
 				// A missing key counts as not finished.
 				if (key == null)
 					return false;
@@ -25,6 +28,7 @@ namespace SybeTia.Core.MwPharm
 					return false;
 
 				return System.Convert.ToBoolean(key.GetValue(RegistryOperatorConsoleCodeRegValue));
+				}
 			}
 			set
 			{

@@ -1,0 +1,37 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Microsoft.Win32;
+using SybeTia.Core.MwPharm;
+using Xunit;
+
+namespace MwPharm.Tests
+{
+    public class InstallTests
+    {
+        [Fact]
+        public void PostInstallRegistersAndSetsTheFlag()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string folder = Path.Combine(Path.GetTempPath(), "mwpharm-install-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "Models"));
+            string logFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            Directory.CreateDirectory(logFolder);
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(InstallRegistry.RegistryOperatorConsoleCodeRegKey))
+            {
+                key.DeleteValue(InstallRegistry.RegistryOperatorConsoleCodeRegValue, false);
+                key.Flush();
+            }
+            Assert.False(InstallRegistry.PostInstallSuccessful);
+
+            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "PostInstall.exe") + "\" \"" + folder + "\"") { UseShellExecute = false };
+            psi.EnvironmentVariables["PATH"] = Path.GetFullPath(Path.Combine(bin, "..", "..", "stubs", "bin")) + ":" + Environment.GetEnvironmentVariable("PATH");
+            using (Process p = Process.Start(psi)) p.WaitForExit();
+
+            Assert.True(InstallRegistry.PostInstallSuccessful);
+            string log = File.ReadAllText(Path.Combine(logFolder, "MwPharmNet_install.log"));
+            Assert.Contains("regsvr32\"" + Path.Combine(folder, "renneRen.dll") + "\" /s", log);
+            Assert.Contains("cacls\"" + Path.Combine(folder, "Models") + "\" /E /T /C /G \"Users\":C", log);
+        }
+    }
+}
