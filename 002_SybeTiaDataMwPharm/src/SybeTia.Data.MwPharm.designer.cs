@@ -1149,7 +1149,7 @@ namespace SybeTia.Data.MwPharm
 			this._Patient = default(EntityRef<Patient>);
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DrugId", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DrugId", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int DrugId
 		{
 			get
@@ -1171,7 +1171,7 @@ namespace SybeTia.Data.MwPharm
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PatientId", DbType="Int NOT NULL")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PatientId", DbType="Int NOT NULL", IsPrimaryKey=true)]
 		public int PatientId
 		{
 			get
