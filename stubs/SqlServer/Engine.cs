@@ -30,8 +30,8 @@ namespace SqlServer
 
     class Engine
     {
-        static readonly Regex Tok = new Regex(@"\s+|--[^\n]*|/\*.*?\*/|[Nn]?'(?:[^']|'')*'|\[[^\]]*\]|""[^""]*""|\d+(?:\.\d*)?(?:[eE][-+]?\d+)?|\.\d+|[\w@#$]+|<=|>=|<>|!=|.", RegexOptions.Singleline);
-        static readonly string[] Starts = { "SELECT", "INSERT", "UPDATE", "DELETE", "IF", "BEGIN", "DBCC", "SET", "DECLARE", "CREATE", "ALTER", "DROP", "EXEC", "EXECUTE", "USE", "PRINT" };
+        static readonly Regex Tok = new Regex(@"\s+|--[^\n]*|'(?:[^']|'')*'|\[[^\]]*\]|\d+(?:\.\d*)?(?:[eE][-+]?\d+)?|\.\d+|[\w@]+|<=|>=|<>|!=|.");
+        static readonly string[] Starts = { "SELECT", "INSERT", "UPDATE", "DELETE", "IF", "BEGIN", "CREATE" };
         static readonly CultureInfo Us = CultureInfo.GetCultureInfo("en-US");
         readonly SqliteConnection db;
         public readonly Dictionary<string, object> Args = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -50,13 +50,12 @@ namespace SqlServer
         // Runs a T-SQL batch, handing each statement's outcome to emit
         public void Run(string sql, Action<Result> emit)
         {
-            var t = Tok.Matches(sql).Cast<Match>().Select(m => m.Value).Where(s => !char.IsWhiteSpace(s[0]) && !s.StartsWith("--") && !s.StartsWith("/*"))
-                .Select(s => (s[0] == 'N' || s[0] == 'n') && s.Length > 1 && s[1] == '\'' ? s.Substring(1) : s).ToList();
+            var t = Tok.Matches(sql).Cast<Match>().Select(m => m.Value).Where(s => !char.IsWhiteSpace(s[0]) && !s.StartsWith("--")).ToList();
             for (int i = 0; Skip(t, ref i); ) Do(Parse(t, ref i), emit);
         }
 
         static string Up(string s) { return s.ToUpperInvariant(); }
-        static string Unq(string s) { return s.Trim('[', ']', '"', '\''); }
+        static string Unq(string s) { return s.Trim('[', ']'); }
 
         static bool Skip(List<string> t, ref int i)
         {
@@ -89,18 +88,11 @@ namespace SqlServer
         static List<string> Until(List<string> t, ref int i)
         {
             var s = new List<string>();
-            for (int depth = 0, cases = 0; i < t.Count; s.Add(t[i++]))
+            for (int depth = 0; i < t.Count; s.Add(t[i++]))
             {
-                string k = Up(t[i]), prev = s.Count > 0 ? Up(s[s.Count - 1]) : "";
-                if (k == "(") depth++;
-                else if (k == ")") depth--;
-                else if (depth > 0) continue;
-                else if (k == "CASE") cases++;
-                else if (k == "END" && cases > 0) cases--;
-                else if (k == ";" || (k == "END" || k == "ELSE") && cases == 0) break;
-                else if (s.Count > 0 && Starts.Contains(k) && prev != "ON" && prev != "UNION" && prev != "ALL"
-                    && !(k == "SELECT" && (Up(s[0]) == "CREATE" || Up(s[0]) == "INSERT" && !s.Any(x => Up(x) == "VALUES")))
-                    && !(k == "SET" && (Up(s[0]) == "UPDATE" || prev == "DELETE" || prev == "UPDATE"))) break;
+                string k = Up(t[i]);
+                depth += k == "(" ? 1 : k == ")" ? -1 : 0;
+                if (depth == 0 && (k == ";" || k == "END" || k == "ELSE" || s.Count > 0 && Starts.Contains(k) && !(k == "SELECT" && Up(s[0]) == "CREATE"))) break;
             }
             if (s.Count == 0) throw new Exception("Incorrect syntax near '" + (i < t.Count ? t[i] : ";") + "'.");
             return s;
@@ -116,10 +108,9 @@ namespace SqlServer
 
         Result Simple(List<string> t)
         {
-            string k = Up(t[0]), k1 = t.Count > 1 ? Up(t[1]) : "";
-            if (k == "SET" || k == "USE" || k == "PRINT" || k == "EXEC" || k == "EXECUTE" || k == "ALTER" || k1 == "DATABASE") return null;
-            if (k == "DBCC" && k1 == "CHECKIDENT" && Up(t[5]) == "RESEED") return Reseed(Unq(t[3]), t[7]);
-            if (k == "CREATE" && k1 == "TABLE") t = Table(t);
+            string k = Up(t[0]);
+            if (k == "DBCC") return Reseed(t[3], t[7]);
+            if (k == "CREATE" && Up(t[1]) == "TABLE") t = Table(t);
             if (k == "INSERT" || k == "UPDATE") t = Typed(t);
             return Query(Sql(t), k == "INSERT" || k == "UPDATE" || k == "DELETE");
         }
@@ -136,48 +127,34 @@ namespace SqlServer
 
         // CREATE TABLE: an IDENTITY column becomes SQLite's AUTOINCREMENT key (another key stays unique),
         // text compares ignore case
-        List<string> Table(List<string> t)
+        static List<string> Table(List<string> t)
         {
             int open = t.IndexOf("("), depth = 0;
-            var items = new List<List<string>> { new List<string>() };
+            bool ident = t.Any(x => Up(x) == "IDENTITY");
+            var o = t.Take(open + 1).ToList();
+            var item = new List<string>();
             for (int i = open + 1; depth >= 0; i++)
             {
                 depth += t[i] == "(" ? 1 : t[i] == ")" ? -1 : 0;
-                if (depth == 0 && t[i] == ",") items.Add(new List<string>());
-                else if (depth >= 0) items[items.Count - 1].Add(t[i]);
-            }
-            bool ident = t.Any(x => Up(x) == "IDENTITY");
-            var o = t.Take(open + 1).ToList();
-            foreach (var item in items)
-            {
-                string f = Up(item[0]);
-                bool constraint = f == "CONSTRAINT" || f == "PRIMARY" || f == "UNIQUE" || f == "FOREIGN" || f == "CHECK";
+                if (depth > 0 || t[i] != "," && depth == 0) { item.Add(t[i]); continue; }
                 if (item.Any(x => Up(x) == "IDENTITY")) o.AddRange(new[] { item[0], "INTEGER", "PRIMARY", "KEY", "AUTOINCREMENT" });
                 else
                 {
-                    if (!constraint) item[1] = Unq(item[1]);
-                    for (int i = 0; i < item.Count; i++)
-                    {
-                        string u = Up(item[i]), next = i + 1 < item.Count ? Up(Unq(item[i + 1])) : "";
-                        if (u == "CLUSTERED" || u == "NONCLUSTERED") continue;
-                        if (u == "PRIMARY" && ident) { o.Add("UNIQUE"); i++; continue; }
-                        if (u == "COLLATE" || u == "ON" && next == "PRIMARY") { i++; continue; }
-                        if (u == "(" && next == "MAX") { i += 2; continue; }
-                        if (u == "WITH" && next == "(") { i = item.IndexOf(")", i); continue; }
-                        o.Add(item[i]);
-                    }
-                    if (!constraint && Kind(item[1]) == 's') o.AddRange(new[] { "COLLATE", "NOCASE" });
+                    for (int j = 0; j < item.Count; j++)
+                        if (Up(item[j]) == "PRIMARY" && ident) { o.Add("UNIQUE"); j++; }
+                        else if (item[j] == "(" && Up(item[j + 1]) == "MAX") j += 2;
+                        else o.Add(item[j]);
+                    if (Kind(item[1]) == 's') o.AddRange(new[] { "COLLATE", "NOCASE" });
                 }
-                o.Add(",");
+                o.Add(t[i]);
+                item.Clear();
             }
-            o[o.Count - 1] = ")";
             return o;
         }
 
         // INSERT/UPDATE: a text or parameter value is converted as SQL Server does for its column's type
         List<string> Typed(List<string> t)
         {
-            if (Up(t[0]) == "INSERT" && Up(t[1]) != "INTO") t.Insert(1, "INTO");
             int j = Up(t[0]) == "INSERT" ? 2 : 1;
             while (j + 2 < t.Count && t[j + 1] == ".") j += 2;
             var types = Query("PRAGMA table_info(" + t[j] + ")", false).Rows.ToDictionary(r => (string)r[1], r => (string)r[2], StringComparer.OrdinalIgnoreCase);
@@ -209,7 +186,7 @@ namespace SqlServer
         static object ToColumn(string s, char kind)
         {
             if (kind == 'x' && (s.Equals("true", StringComparison.OrdinalIgnoreCase) || s.Equals("false", StringComparison.OrdinalIgnoreCase))) return s.Length == 4;
-            if (s.Trim() == "" && "ilfx".IndexOf(kind) >= 0) return 0;
+            if (s.Trim() == "" && "ifx".IndexOf(kind) >= 0) return 0;
             DateTime d;
             if (kind != 'd') return s;
             if (s.Trim() == "") return new DateTime(1900, 1, 1);
@@ -217,13 +194,12 @@ namespace SqlServer
             return d;
         }
 
-        // The kind of a declared type: i int, l bigint, f float, x bit, d datetime, s text, \0 unknown
-        public static char Kind(string type)
+        // The kind of a declared type: i int, f float, x bit, d datetime, s text, \0 none
+        static char Kind(string type)
         {
-            type = (type ?? "").ToLowerInvariant();
-            return type.Contains("bigint") ? 'l' : type.Contains("int") ? 'i' : type.Contains("bit") || type.Contains("bool") ? 'x'
-                : type.Contains("date") || type.Contains("time") ? 'd' : type.Contains("char") || type.Contains("text") || type.Contains("string") ? 's'
-                : type.Contains("float") || type.Contains("real") || type.Contains("double") || type.Contains("dec") || type.Contains("num") || type.Contains("money") ? 'f' : '\0';
+            type = type.ToLowerInvariant();
+            return type.Contains("int") ? 'i' : type.Contains("float") ? 'f' : type.Contains("bit") ? 'x' : type.Contains("date") ? 'd'
+                : type.Contains("char") || type.Contains("text") ? 's' : '\0';
         }
 
         string Arg(object value)
@@ -242,21 +218,19 @@ namespace SqlServer
             for (int i = 0; i < t.Count; i++)
             {
                 string s = t[i], u = Up(s);
-                if ((u == "DBO" || u == "[DBO]") && i + 1 < t.Count && t[i + 1] == ".") { i++; continue; }
+                if (Unq(u) == "DBO" && t[i + 1] == ".") { i++; continue; }
                 if (u == "TOP")
                 {
-                    string n = t[i + 1] == "(" ? t[i + 2] : t[i + 1];
+                    limit[depth] = t[i + 1] == "(" ? t[i + 2] : t[i + 1];
                     i += t[i + 1] == "(" ? 3 : 1;
-                    if (i + 1 < t.Count && Up(t[i + 1]) == "PERCENT") i++;
-                    else limit[depth] = n;
                     continue;
                 }
                 if (u == "CONVERT" && t[i + 1] == "(")
                 {
                     int c = t.IndexOf(",", i), e = c, d = 0;
                     for (; d > 0 || t[e] != ")" && (t[e] != "," || e == c); e++) d += t[e] == "(" ? 1 : t[e] == ")" ? -1 : 0;
-                    string type = string.Concat(t.Skip(i + 2).Take(c - i - 2)).ToLowerInvariant(), k = Kind(type).ToString();
-                    string cast = "CAST(" + Sql(t.Skip(c + 1).Take(e - c - 1).ToList()) + " AS " + ("ilx".Contains(k) ? "INTEGER" : k == "f" ? "REAL" : "TEXT") + ")";
+                    string type = string.Concat(t.Skip(i + 2).Take(c - i - 2)).ToLowerInvariant();
+                    string cast = "CAST(" + Sql(t.Skip(c + 1).Take(e - c - 1).ToList()) + " AS " + (Kind(type) == 'i' ? "INTEGER" : Kind(type) == 'f' ? "REAL" : "TEXT") + ")";
                     var n = Regex.Match(type, @"char\((\d+)\)");
                     o.Add(n.Success ? "substr(" + cast + ", 1, " + n.Groups[1].Value + ")" : cast);
                     while (t[e] != ")") e++;
@@ -269,7 +243,7 @@ namespace SqlServer
                     if (limit.ContainsKey(depth)) { o.Add("LIMIT " + limit[depth]); limit.Remove(depth); }
                     depth--;
                 }
-                o.Add(u == "SCOPE_IDENTITY" ? "last_insert_rowid" : u == "@@IDENTITY" ? "last_insert_rowid()" : u == "@@ROWCOUNT" ? "changes()" : s);
+                o.Add(u == "SCOPE_IDENTITY" ? "last_insert_rowid" : s);
             }
             if (limit.ContainsKey(0)) o.Add("LIMIT " + limit[0]);
             return string.Join(" ", o);
@@ -305,8 +279,7 @@ namespace SqlServer
                         res.Names[i] = r.GetName(i);
                         var values = res.Rows.Select(x => x[i]).Where(x => !(x is DBNull)).ToList();
                         if (res.Kinds[i] == '\0')
-                            res.Kinds[i] = values.Any(x => x is string) || values.Count == 0 ? 's' : values.Any(x => x is double) ? 'f'
-                                : values.Any(x => Convert.ToInt64(x) != (int)Convert.ToInt64(x)) ? 'l' : 'i';
+                            res.Kinds[i] = values.Any(x => x is string) || values.Count == 0 ? 's' : values.Any(x => x is double) ? 'f' : 'i';
                     }
                     res.Count = res.Rows.Count;
                     return res;

@@ -88,7 +88,6 @@ namespace SqlServer
                 {
                     if (type == 0x12) PreLogin();
                     else if (type == 0x10) Login(m);
-                    else if (type == 0x06) Done(0xFD, 0x20, 0);
                     else Request(type, m, BitConverter.ToInt32(m, 0));
                     Send();
                 }
@@ -186,7 +185,7 @@ namespace SqlServer
             {
                 if (type == 1) engine.Run(Encoding.Unicode.GetString(m, p, m.Length - p), Emit);
                 else if (type == 3) Rpc(m, p);
-                else if (type == 0x0E) Transaction(BitConverter.ToUInt16(m, p));
+                else Transaction(BitConverter.ToUInt16(m, p));
                 if (rpc) { Flush(true); B(0x79); I32(0); Done(0xFE, 0, 0); }
                 else if (status >= 0) Flush(false);
                 else Done(0xFD, 0, 0);
@@ -246,7 +245,6 @@ namespace SqlServer
                     char k = r.Kinds[i];
                     if (v is DBNull) { if (k == 's') I64(-1); else B(0); }
                     else if (k == 'i') { B(4); I32(Convert.ToInt32(v)); }
-                    else if (k == 'l') { B(8); I64(Convert.ToInt64(v)); }
                     else if (k == 'f') { B(8); B(BitConverter.GetBytes(Convert.ToDouble(v))); }
                     else if (k == 'x') B(1, (byte)(Convert.ToBoolean(v) ? 1 : 0));
                     else if (k == 'd')
