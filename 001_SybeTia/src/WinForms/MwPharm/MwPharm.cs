@@ -69,7 +69,15 @@ namespace SybeTia.WinForms.MwPharm
                 Close();
                 return;
             }
-            lbLicence.Text = ProtectClass.LicenceRegisteredTo() + "   " + ProtectClass.LicenceExpirationDate();
+            lbLicence.Text = ProtectClass.LicenceExpirationDate();
+            try
+            {
+                lbLicence.Text = ProtectClass.LicenceRegisteredTo() + "   " + lbLicence.Text;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // No kernel32 volume serial here (Mono): the licence holder can't be read.
+            }
             if (Properties.Settings.Default.ShowLicenceExpirationWarning && ProtectClass.Blizi_se_konec_licence())
                 MessageBox.Show("The licence expires soon.", "MwPharm", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
@@ -104,6 +112,7 @@ namespace SybeTia.WinForms.MwPharm
 
         private void InitializeComponent()
         {
+            ClientSize = new System.Drawing.Size(792, 536);
             menu = new MenuStrip();
             gridPatients = Grid(52, 170);
             gridDrugs = Grid(230, 140);
@@ -128,7 +137,6 @@ namespace SybeTia.WinForms.MwPharm
 
             MainMenuStrip = menu;
             Controls.AddRange(new Control[] { gridHistory, gridDrugs, gridPatients, lbLicence, menu });
-            ClientSize = new System.Drawing.Size(792, 536);
             Text = "MwPharm";
             Load += MwPharm_Load;
         }
