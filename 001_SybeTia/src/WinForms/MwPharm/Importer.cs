@@ -625,7 +625,6 @@ namespace SybeTia.WinForms.MwPharm
 
                         s = file.ReadLine();
                         string Note = OnlyLetterAndDigit(GetValueOnPossition(s, 0));
-                       if (cbSuffix.Checked) { Note = Note + tbSuffix.Text; }
 
                         string parmcomp = "";
                         string parmweg = "";
@@ -1308,14 +1307,14 @@ namespace SybeTia.WinForms.MwPharm
                             MwPharm.ExecuteSQLcommand("INSERT INTO Drugs (MetaId,RecNUM,LastModified,DrugName,DrugNameLOC,MetaName,Reference,DUnit,CUnit,Nc,Calc_PO,"
                                 +"Calc_IM,Calc_IN,Calc_IF,Calc_IFS,doscav,logconc,logparm,kclmethode,kclmethode2,pdmodel,linkcomp,Note,Canceled) "
                                 +"VALUES (NULL,NULL," + SqlNumber(INVALID) + ",'" + SqlText(fDRUG) + "','" + SqlText(fDRUG) + "',"
-                                +"NULL,NULL,'" + SqlText(REFERENC) + "','" + SqlText(DUNIT) +"','" + SqlText(Nc) + "','" + SqlText(Calc_PO) + "','" 
+                                +"NULL,'" + SqlText(REFERENC) + "','" + SqlText(DUNIT) +"','','" + SqlText(Nc) + "','" + SqlText(Calc_PO) + "','" 
                                 +SqlText(Calc_IM) + "','" + SqlText(Calc_IN) + "','" + SqlText(Calc_IF) + "','" + SqlText(Calc_IFS) + "','" + SqlText(DOSCAV) + "','"
                                 +SqlText(LOGCONC) + "','" + SqlText(LOGPARM) + "','" + SqlText(KCLMETHODE) + "','" + SqlText(KCLMETHODE2) + "','" + SqlText(PDMODEL) + "','" + SqlText(LINKCOMP) + "',' ','false')");
                             
                             string Value="INSERT INTO Drugs (MetaId,RecNUM,LastModified,DrugName,DrugNameLOC,MetaName,Reference,DUnit,CUnit,Nc,Calc_PO,"
                                 +"Calc_IM,Calc_IN,Calc_IF,Calc_IFS,doscav,logconc,logparm,kclmethode,kclmethode2,pdmodel,linkcomp,Note,Canceled) "
                                 +"VALUES (NULL,NULL," + SqlNumber(INVALID) + ",'" + SqlText(fDRUG) + "','" + SqlText(fDRUG) + "',"
-                                +"NULL,NULL,'" + SqlText(REFERENC) + "','" + SqlText(DUNIT) +"','" + SqlText(Nc) + "','" + SqlText(Calc_PO) + "','" 
+                                +"NULL,'" + SqlText(REFERENC) + "','" + SqlText(DUNIT) +"','','" + SqlText(Nc) + "','" + SqlText(Calc_PO) + "','" 
                                 +SqlText(Calc_IM) + "','" + SqlText(Calc_IN) + "','" + SqlText(Calc_IF) + "','" + SqlText(Calc_IFS) + "','" + SqlText(DOSCAV) + "','"
                                 +SqlText(LOGCONC) + "','" + SqlText(LOGPARM) + "','" + SqlText(KCLMETHODE) + "','" + SqlText(KCLMETHODE2) + "','" + SqlText(PDMODEL) + "','" + SqlText(LINKCOMP) + "',' ','false')";
                             System.Console.WriteLine(Value);
