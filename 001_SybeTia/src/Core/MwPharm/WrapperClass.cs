@@ -639,12 +639,12 @@ namespace SybeTia.Core.MwPharm
         }
 
         /// <summary>
-        /// Only a stored 0 means female; every other value, including unexpected codes, is treated
+        /// Only a stored 1 means female; every other value, including unexpected codes, is treated
         /// as male.
         /// </summary>
         public static TXSex getCurrentPatientSex(SybeTia.Data.MwPharm.Patient currentPatient)
         {
-            if (currentPatient.Sex == 0)
+            if (currentPatient.Sex == 1)
             {
                 return TXSex.stFemale;
             }
