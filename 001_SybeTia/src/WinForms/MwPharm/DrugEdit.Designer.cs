@@ -365,7 +365,7 @@ namespace SybeTia.WinForms.MwPharm
         	// 
         	// canceledCheckBox
         	// 
-        	this.canceledCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.drugBindingSource, "Canceled", true));
+        	this.canceledCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.drugBindingSource, "Canceled", true));
         	resources.ApplyResources(this.canceledCheckBox, "canceledCheckBox");
         	this.canceledCheckBox.Name = "canceledCheckBox";
         	this.canceledCheckBox.UseVisualStyleBackColor = true;

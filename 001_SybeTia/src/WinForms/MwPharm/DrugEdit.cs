@@ -43,7 +43,7 @@ namespace SybeTia.WinForms.MwPharm
 			// An id of 0, or one with no matching row, gives a new empty Drug.
 			if(XDrugs.Count()==0)
 			{
-				currentDrug = new SybeTia.Data.MwPharm.Drug();
+				currentDrug = new SybeTia.Data.MwPharm.Drug { LastModified = DateTime.Now };
 			}
 			else
 			{

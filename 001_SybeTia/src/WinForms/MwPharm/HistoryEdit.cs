@@ -147,9 +147,9 @@ namespace SybeTia.WinForms.MwPharm
         public void SetHistoryCurrentSelectedDrugByDrugId(int DId)
         {
             // Fills the drug combo with all drug names sorted, then appends the "NO DRUG SELECTED
-            // !" sentinel last. It selects the name of drug DId, or the sentinel when index stays
-            // 0. Example: names B, A, C become A, B, C plus the sentinel, so i ends at 4; "B"
-            // gives index 1, and no match gives index 3.
+            // !" sentinel last. It selects the name of drug DId, or the sentinel when no name
+            // matches. Example: names B, A, C become A, B, C plus the sentinel, so i ends at 4; "B"
+            // gives index 1, "A" index 0, and no match gives index 3.
             List<string> drugNameSelected = (from d in dcx.Drugs where d.DrugId == DId select d.DrugName).ToList();
             String s;
 
@@ -187,7 +187,7 @@ namespace SybeTia.WinForms.MwPharm
                           names.Add("NO DRUG SELECTED !");
 
                 int i = 0;
-                int index = 0;
+                int index = -1;
                 foreach (String name in names) {
                     if (name == s)
                     {
@@ -199,7 +199,7 @@ namespace SybeTia.WinForms.MwPharm
 
                 DrugNameComboBox1.DataSource = names;
 
-                if (index > 0)
+                if (index >= 0)
                 {
                     DrugNameComboBox1.SelectedIndex = index;
                 }
@@ -243,19 +243,19 @@ namespace SybeTia.WinForms.MwPharm
 
                 if (currentHistory.Roa == 1)
                 {
-                    this.ROAcomboBox1.SelectedValue = arl[1];
+                    this.ROAcomboBox1.SelectedValue = 1;
                 }
                 if (currentHistory.Roa == 2)
                 {
-                    this.ROAcomboBox1.SelectedValue = arl[2];
+                    this.ROAcomboBox1.SelectedValue = 2;
                 }
                 if (currentHistory.Roa == 3)
                 {
-                    this.ROAcomboBox1.SelectedValue = arl[3];
+                    this.ROAcomboBox1.SelectedValue = 3;
                 }
                 if (currentHistory.Roa == 4)
                 {
-                    this.ROAcomboBox1.SelectedValue = arl[4];
+                    this.ROAcomboBox1.SelectedValue = 4;
                 }
 
                 SetHistoryCurrentSelectedDrugByDrugId(currentHistory.DrugId);                
@@ -513,19 +513,19 @@ namespace SybeTia.WinForms.MwPharm
 
                         if (currentHistory.Roa == 1)
                         {
-                            this.ROAcomboBox1.SelectedValue = arl[1];
+                            this.ROAcomboBox1.SelectedValue = 1;
                         }
                         if (currentHistory.Roa == 2)
                         {
-                            this.ROAcomboBox1.SelectedValue = arl[2];
+                            this.ROAcomboBox1.SelectedValue = 2;
                         }
                         if (currentHistory.Roa == 3)
                         {
-                            this.ROAcomboBox1.SelectedValue = arl[3];
+                            this.ROAcomboBox1.SelectedValue = 3;
                         }
                         if (currentHistory.Roa == 4)
                         {
-                            this.ROAcomboBox1.SelectedValue = arl[4];
+                            this.ROAcomboBox1.SelectedValue = 4;
                         }
                             
                     }//if(drug.Count() > 0)
