@@ -10,7 +10,7 @@ namespace SybeTia.WinForms.MwPharm
     /// Main window: lists patients, drugs and the selected patient's history, and opens every
     /// dialog of the program on the selection.
     /// </summary>
-    public class MwPharm : Form
+    public partial class MwPharm : Form
     {
         public static DataClasses1DataContext dcx;
         public static string SimulationOutputFile = "";
@@ -131,6 +131,7 @@ namespace SybeTia.WinForms.MwPharm
             AddMenu("&History",
                 Item("&New...", () => Open(() => { int h = 0, p = PatientId, d = DrugId; return HistoryEdit.ShowForm(ref h, ref p, ref d); })),
                 Item("&Edit...", () => Open(() => { int h = HistoryId, p = PatientId, d = DrugId; return HistoryEdit.ShowForm(ref h, ref p, ref d); })));
+            AddMenu("D&osage", DosageItems());
             AddMenu("&Tools",
                 Item("&Sensitivity analysis...", () => Open(SAGraph.ShowForm)),
                 Item("&Import old data files...", () => Open(Importer.ShowForm)));

@@ -193,6 +193,7 @@ namespace SybeTia.WinForms.MwPharm
         private void SAGraph_Load(object sender, EventArgs e)
         {
             tbSensitivyAnalysisModelFile2.Text = MwPharm.SimulationOutputFile;
+            if (tbSensitivyAnalysisModelFile2.Text == "") btTestModelForSA_Click(sender, e);
         }
 
         private void btTestModelForSA_Click(object sender, EventArgs e)
