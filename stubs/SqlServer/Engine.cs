@@ -1,7 +1,7 @@
 // A stand-in for SQL Server's query processor: runs the T-SQL this program sends on a SQLite file
 // (Mono.Data.Sqlite), translating what SQLite lacks: [dbo]. names, TOP, CONVERT, SCOPE_IDENTITY(),
 // IF [NOT] EXISTS ... BEGIN ... END [ELSE ...], DBCC CHECKIDENT, CREATE TABLE with IDENTITY, and
-// text values ('true'/'false', '', dates) written into bit, numeric and datetime columns.
+// text values ('true'/'false', '', dates) written into bit, numeric and datetime columns, numbers into datetime columns.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -179,6 +179,7 @@ namespace SqlServer
                 string v = t[p.Value], type;
                 object value = v.StartsWith("'") ? v.Substring(1, v.Length - 2).Replace("''", "'") : v.StartsWith("@") && Args.ContainsKey(v) ? Args[v] : null;
                 if (value is string && types.TryGetValue(Unq(p.Key), out type)) t[p.Value] = Arg(ToColumn((string)value, Kind(type)));
+                else if (char.IsDigit(v[0]) && types.TryGetValue(Unq(p.Key), out type) && Kind(type) == 'd') t[p.Value] = Arg(new DateTime(1900, 1, 1).AddDays(double.Parse(v, Us)));
             }
             return t;
         }
