@@ -121,7 +121,7 @@ namespace SybeTia.WinForms.MwPharm
         }
 
         /// <summary>
-        /// The fields are filled when focus enters the page, not on Load.
+        /// The fields are filled once, when the dialog loads.
         /// </summary>
         private void tabPage1_Enter(object sender, EventArgs e)
         {
@@ -325,7 +325,7 @@ namespace SybeTia.WinForms.MwPharm
             this.tabPage1.Size = new System.Drawing.Size(303, 280);
             this.tabPage1.TabIndex = 0;
             this.tabPage1.UseVisualStyleBackColor = true;
-            this.tabPage1.Enter += new System.EventHandler(this.tabPage1_Enter);
+            this.Load += new System.EventHandler(this.tabPage1_Enter);
             // 
             // Concentration
             // 

@@ -231,7 +231,7 @@ namespace SybeTia.WinForms.MwPharm
    
 
         /// <summary>
-        /// Loads every visible box each time the page gets focus, overwriting unsaved edits. DrugId
+        /// Loads every visible box once, when the dialog loads. DrugId
         /// and PaciId must be set before this runs.
         /// </summary>
         private void tabPage1_Enter(object sender, EventArgs e)
@@ -525,7 +525,7 @@ namespace SybeTia.WinForms.MwPharm
             this.tabPage1.TabIndex = 0;
             this.tabPage1.UseVisualStyleBackColor = true;
             this.tabPage1.Click += new System.EventHandler(this.tabPage1_Click);
-            this.tabPage1.Enter += new System.EventHandler(this.tabPage1_Enter);
+            this.Load += new System.EventHandler(this.tabPage1_Enter);
             // 
             // lbParam
             // 
