@@ -191,7 +191,6 @@ namespace SybeTia.WinForms
             // btOk
             // 
             resources.ApplyResources(this.btOk, "btOk");
-            this.btOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btOk.Name = "btOk";
             this.btOk.UseVisualStyleBackColor = true;
             this.btOk.Click += new System.EventHandler(this.btOk_Click);

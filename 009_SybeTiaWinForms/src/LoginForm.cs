@@ -178,15 +178,15 @@ namespace SybeTia.WinForms
         private void btOk_Click(object sender, EventArgs e)
         {
             // The language is saved before the test, so it is kept even when the connection fails.
-            // btOk carries DialogResult.OK, so setting None below is what keeps the dialog open on
-            // failure. Settings are stored only after a successful test.
+            // btOk carries no DialogResult: only a successful test sets OK and closes the dialog,
+            // so it stays open on failure. Settings are stored only after a successful test.
             SaveLanguage();
             if (TestConnection())
             {
                 SaveSettings();
                 LoadSqlUserInfo();
+                DialogResult = DialogResult.OK;
             }
-            else DialogResult = DialogResult.None; //To avoid close login ng form.
         }
 
         /// <summary>

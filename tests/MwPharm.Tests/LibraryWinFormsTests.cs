@@ -1,4 +1,8 @@
+using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using SybeTia.WinForms;
 using Xunit;
@@ -11,6 +15,13 @@ namespace MwPharm.Tests
         {
             public char PasswordChar { get { return edPassword.PasswordChar; } }
             public string Text(string key) { return GetString(key); }
+            public void Ok(string server)
+            {
+                edServer.Text = server;
+                edDatabase.Text = edLogin.Text = edPassword.Text = "sa";
+                rbSqlLogin.Checked = true;
+                ((Button)AcceptButton).PerformClick();
+            }
         }
 
         static Bitmap Draw(Control control, int width, int height)
@@ -94,6 +105,21 @@ namespace MwPharm.Tests
                 Assert.Equal('*', form.PasswordChar);
                 Assert.Equal("Warning", form.Text("msgWarning"));
                 Assert.Equal("", form.Text("msgMissing"));
+            }
+        }
+
+        [Fact]
+        public void LoginOkKeepsTheDialogOpenUntilTheConnectionWorks()
+        {
+            var servers = new Queue<string>(new[] { "127.0.0.1,1", new SqlConnectionStringBuilder(TestDatabase.Start()).DataSource });
+            using (TestLoginForm form = new TestLoginForm { Languages = new[] { CultureInfo.CurrentCulture } })
+            using (Timer click = new Timer { Interval = 100, Enabled = true }, close = new Timer { Interval = 100, Enabled = true })
+            {
+                // One clicks OK with the next server, the other closes the message boxes the click opens.
+                click.Tick += delegate { if (servers.Count > 0) { click.Stop(); form.Ok(servers.Dequeue()); click.Start(); } };
+                close.Tick += delegate { Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form)?.Close(); };
+                Assert.Equal(DialogResult.OK, form.ShowDialog());
+                Assert.Empty(servers);
             }
         }
     }
