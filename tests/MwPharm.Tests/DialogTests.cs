@@ -69,6 +69,20 @@ namespace MwPharm.Tests
         }
 
         [Fact]
+        public void PatientClinicalValuesLeaveTheirBoxesAndAreSaved()
+        {
+            var form = Open(new PatientSelection { PatientId = 1 });
+            Field<TabControl>(form, "tcPatient").SelectedIndex = 1;
+            Field<NumericUpDown>(form, "nudLiverf").Value = 80;
+            Field<NumericUpDown>(form, "nudBh").Value = 180;
+            Field<RadioButton>(form, "rbRaceYes").Checked = true;
+            Assert.True(form.ValidateChildren());
+            Call(form, "OK_Click");
+            Patient p = Db.Patients.Single(x => x.PatientId == 1);
+            Assert.Equal(new object[] { 80.0, 180.0, 1 }, new object[] { p.Liverfunction, p.Bh, p.Race });
+        }
+
+        [Fact]
         public void DrugSavesAndEdits()
         {
             var form = Open(new DrugEdit());

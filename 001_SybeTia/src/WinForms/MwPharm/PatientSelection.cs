@@ -34,6 +34,18 @@ namespace SybeTia.WinForms.MwPharm
 		public PatientSelection()
 		{
 			InitializeComponent();
+			foreach (Control box in new Control[] { rbRaceYes, nudHydration, nudLiverf, nudCcr2, nudCcr, nudBh, nudBw })
+				box.DataBindings[0].Parse += ParseNullable;
+		}
+
+		/// <summary>
+		/// Mono's Binding can't turn a decimal or bool into the patient's nullable fields, so these
+		/// bindings hand it a value of the field's own type.
+		/// </summary>
+		void ParseNullable(object sender, ConvertEventArgs e)
+		{
+			Type type = Nullable.GetUnderlyingType(e.DesiredType);
+			if (type != null && e.Value != null) e.Value = Convert.ChangeType(e.Value, type);
 		}
 
 		/// <summary>
