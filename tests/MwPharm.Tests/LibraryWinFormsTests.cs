@@ -117,7 +117,7 @@ namespace MwPharm.Tests
             {
                 // One clicks OK with the next server, the other closes the message boxes the click opens.
                 click.Tick += delegate { if (servers.Count > 0) { click.Stop(); form.Ok(servers.Dequeue()); click.Start(); } };
-                close.Tick += delegate { Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form)?.Close(); };
+                close.Tick += delegate { Form box = Application.OpenForms.Cast<Form>().Last(); if (box != form) box.Close(); };
                 Assert.Equal(DialogResult.OK, form.ShowDialog());
                 Assert.Empty(servers);
             }
