@@ -178,16 +178,21 @@ namespace SqlServer
             {
                 string v = t[p.Value], type;
                 object value = v.StartsWith("'") ? v.Substring(1, v.Length - 2).Replace("''", "'") : v.StartsWith("@") && Args.ContainsKey(v) ? Args[v] : null;
-                if (value is string && types.TryGetValue(Unq(p.Key), out type)) t[p.Value] = Arg(ToColumn((string)value, Kind(type)));
+                if (value is string && types.TryGetValue(Unq(p.Key), out type)) t[p.Value] = Arg(ToColumn((string)value, Kind(type), v.StartsWith("'") ? "varchar" : "nvarchar"));
                 else if (char.IsDigit(v[0]) && types.TryGetValue(Unq(p.Key), out type) && Kind(type) == 'd') t[p.Value] = Arg(new DateTime(1900, 1, 1).AddDays(double.Parse(v, Us)));
             }
             return t;
         }
 
-        static object ToColumn(string s, char kind)
+        // from: the SQL type of the text, varchar for a literal and nvarchar for a parameter
+        static object ToColumn(string s, char kind, string from)
         {
             if (kind == 'x' && (s.Equals("true", StringComparison.OrdinalIgnoreCase) || s.Equals("false", StringComparison.OrdinalIgnoreCase))) return s.Length == 4;
             if (s.Trim() == "" && "ifx".IndexOf(kind) >= 0) return 0;
+            long n;
+            double f;
+            if (kind == 'i' && !long.TryParse(s, NumberStyles.Integer, Us, out n)) throw new Exception("Conversion failed when converting the " + from + " value '" + s + "' to data type int.");
+            if (kind == 'f' && !double.TryParse(s, NumberStyles.Float, Us, out f)) throw new Exception("Error converting data type " + from + " to float.");
             DateTime d;
             if (kind != 'd') return s;
             if (s.Trim() == "") return new DateTime(1900, 1, 1);

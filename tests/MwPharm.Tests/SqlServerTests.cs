@@ -44,6 +44,14 @@ namespace MwPharm.Tests
         }
 
         [Fact]
+        public void TextThatIsNoNumberIsRefusedByNumberColumns()
+        {
+            Assert.Equal("Conversion failed when converting the varchar value 'abc' to data type int.", Assert.Throws<SqlException>(() => Scalar("INSERT INTO Patients (FullName, Dob, Sex, Canceled) VALUES ('Bob', '2000-01-01', 'abc', 0)")).Errors[0].Message);
+            Assert.Equal("Error converting data type nvarchar to float.", Assert.Throws<SqlException>(() => Scalar("INSERT INTO Patients (FullName, Dob, Sex, Bw, Canceled) VALUES ('Bob', '2000-01-01', 0, @p0, 0)", "abc")).Errors[0].Message);
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Patients"));
+        }
+
+        [Fact]
         public void WrongStatementRaisesSqlException()
         {
             Assert.Throws<SqlException>(() => Scalar("SELECT * FROM NoSuchTable"));
