@@ -42,6 +42,7 @@ namespace SybeTia.Core.MwPharm
 				// Stored as a DWord 0 or 1, which the getter's Convert.ToBoolean turns back into
 				// false or true.
 				key.SetValue(RegistryOperatorConsoleCodeRegValue, System.Convert.ToInt32(value), RegistryValueKind.DWord);
+				key.Close();
 			}
 		}
 	}

@@ -32,6 +32,23 @@ namespace MwPharm.Tests
             string log = File.ReadAllText(Path.Combine(logFolder, "MwPharmNet_install.log"));
             Assert.Contains("regsvr32\"" + Path.Combine(folder, "renneRen.dll") + "\" /s", log);
             Assert.Contains("cacls\"" + Path.Combine(folder, "Models") + "\" /E /T /C /G \"Users\":C", log);
+            Assert.Contains("cacls\"" + folder + "\" /E /C /G \"Users\":C", log);
+        }
+
+        [Fact]
+        public void RegSwitchFindsPostInstallBesideTheProgram()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(InstallRegistry.RegistryOperatorConsoleCodeRegKey))
+                key.DeleteValue(InstallRegistry.RegistryOperatorConsoleCodeRegValue, false);
+            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "MwPharm.exe") + "\" -reg") { UseShellExecute = false, WorkingDirectory = Path.GetTempPath() };
+            psi.EnvironmentVariables["PATH"] = Path.GetFullPath(Path.Combine(bin, "..", "..", "stubs", "bin")) + ":" + Environment.GetEnvironmentVariable("PATH");
+            using (Process p = Process.Start(psi))
+            {
+                for (int i = 0; i < 60 && !InstallRegistry.PostInstallSuccessful; i++) System.Threading.Thread.Sleep(500);
+                p.Kill();
+            }
+            Assert.True(InstallRegistry.PostInstallSuccessful);
         }
     }
 }

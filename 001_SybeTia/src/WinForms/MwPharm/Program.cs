@@ -37,19 +37,18 @@ namespace SybeTia.WinForms.MwPharm
             #region instal/registr/acl
             //PostInstall instalator spus+ti, pokud PostInstall hasne na jednu nohu, nema smysl pokracovat
             //pokud nebude instalator simulace je v neupdatovanem poblemzounejim stavu
-            string fileName = "PostInstall.exe";
+            string fileName = System.IO.Path.Combine(Application.StartupPath, "PostInstall.exe");
 
             // Registration runs only when the /reg or -reg switch is given and the earlier
             // post-install check did not succeed. The check is read again after the helper has
             // run.
             if (!Core.MwPharm.InstallRegistry.PostInstallSuccessful  &&  (args.Contains("/reg") || args.Contains("-reg")))
             {
-                // The helper name is relative, so it is resolved against the current directory,
-                // not the startup folder.
+                // The helper is looked for in the startup folder, whatever the current directory.
                 if (System.IO.File.Exists(fileName))
                 {
                     //v pripade potreby zavolej system jako administrator programem PostInstall.exe
-                    SybeTia.Core.RunAsAdministator.StartProcess("PostInstall.exe", "\"" + Application.StartupPath + "\"");
+                    SybeTia.Core.RunAsAdministator.StartProcess(fileName, "\"" + Application.StartupPath + "\"");
 
                     if (!Core.MwPharm.InstallRegistry.PostInstallSuccessful)
                     {
@@ -79,7 +78,10 @@ namespace SybeTia.WinForms.MwPharm
             System.Globalization.CultureInfo dn = new System.Globalization.CultureInfo(langName);
             dn.NumberFormat.NumberDecimalSeparator = ".";
             System.Threading.Thread.CurrentThread.CurrentCulture = dn;
-            System.Threading.Thread.CurrentThread.CurrentUICulture = dn;
+            // The UI culture keeps the display language, also where the regional format differs.
+            System.Globalization.CultureInfo dnUI = new System.Globalization.CultureInfo(System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            dnUI.NumberFormat.NumberDecimalSeparator = ".";
+            System.Threading.Thread.CurrentThread.CurrentUICulture = dnUI;
 
             // A chosen language replaces both the formatting culture and the UI culture, and the
             // separator is still forced to a dot.

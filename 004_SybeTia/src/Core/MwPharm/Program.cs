@@ -43,8 +43,9 @@ namespace SybeTia.Core.MwPharm
                 RunInternal("regsvr32", BuildPath("mw_NumLibX.dll") + " /s");
 
                 // Allows users to create new directories in the same directory as MwPharm.exe.
-                // Also allows users to create new files, and delete/modify files in the directory.
-                RunInternal("cacls", BuildPath("") + " /E /T /C /G \"Users\":C");
+                // Also allows users to create new files there; the program's own files (MwPharm.exe,
+                // the registered DLLs) keep their rights, as the grant is not made recursive.
+                RunInternal("cacls", BuildPath("") + " /E /C /G \"Users\":C");
                 // Allows users to create new directories in Models. Also allows users to create new
                 // files, and delete/modify files in the Models directory.
                 RunInternal("cacls", BuildPath("Models") + " /E /T /C /G \"Users\":C");

@@ -18,13 +18,13 @@ namespace SybeTia.Install.MwPharm
 
         private void SetExePermission(string filename)
         {
-            // Allow full control access to the Users group.
+            // Allow read and execute access to the Users group.
             FileSecurity sec = File.GetAccessControl(filename);
             FileSystemAccessRule ru1 = new FileSystemAccessRule("Users",
-                FileSystemRights.FullControl,
+                FileSystemRights.ReadAndExecute,
                 AccessControlType.Allow);
             FileSystemAccessRule ru2 = new FileSystemAccessRule("Users",
-                FileSystemRights.FullControl,
+                FileSystemRights.ReadAndExecute,
                 AccessControlType.Deny);
             sec.AddAccessRule(ru1);
             sec.RemoveAccessRule(ru2);
