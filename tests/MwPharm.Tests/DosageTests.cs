@@ -68,6 +68,29 @@ namespace MwPharm.Tests
         }
 
         [Fact]
+        public void ProfileOnTheReloadedEngineMatchesTheSharedEngine()
+        {
+            Main.ExecuteSQLcommand("UPDATE Drugs SET Calc_IF = 1 WHERE DrugId = 1");
+            Main.Advise(1, 1, 1, 1);
+            Main.Recalculate(1, 500, 500, 4, 12, 1);
+            IXProfile shared = Profile(TXRegType.rtIndPlan);
+            var reloaded = (IXProfile)WrapperClass.Regimen_Profile_Recalculate(true, 2, 1, 1, 500, 500, 4, 12, 1);
+            Assert.Equal(new[] { shared.Cmin, shared.Cmax }, new[] { reloaded.Cmin, reloaded.Cmax });
+            File.Delete("Dump.bin");
+            Main.MessageWarningWasShown2 = true;
+            Assert.ThrowsAny<Exception>(() => WrapperClass.Regimen_Profile_Recalculate(true, 2, 1, 1, 500, 500, 4, 12, 1));
+        }
+
+        [Fact]
+        public void JelliffeClearanceFollowsBothCreatinineValues()
+        {
+            WrapperClass.WrapperAutoreadPatient(1, TXRFunc.Jelliffe, TXRace.CAUCASIAN, 80, 120);
+            double clcr = TActiveX.DosManX.Patient.CLcr;
+            WrapperClass.WrapperAutoreadPatient(1, TXRFunc.Jelliffe, TXRace.CAUCASIAN, 160, 120);
+            Assert.True(TActiveX.DosManX.Patient.CLcr > clcr);
+        }
+
+        [Fact]
         public void RegimenWithoutIntervalGivesTheProgramsMessage()
         {
             Main.Advise(1, 1, 3, 0);

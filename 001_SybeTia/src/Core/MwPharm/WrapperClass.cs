@@ -275,7 +275,7 @@ namespace SybeTia.Core.MwPharm
             Patient.LF = LF;
             Patient.VF = VF;
             
-            MessageBox.Show(Convert.ToString(Patient.dt));
+            Console.WriteLine(Convert.ToString(Patient.dt));
             // select RFunc            
             if ((RFunc == 0))
             {
@@ -676,12 +676,13 @@ namespace SybeTia.Core.MwPharm
                 tmodel.nComp = Ncomp;
                 try
                 {
-                    // Failures while reading the model are swallowed; calculation continues with
-                    // whatever tmodel holds.
+                    // A failure while reading the model is passed on to the catch below, which
+                    // shows the drug error; no dose is calculated from a partial model.
                     TModelReader.ReadModel(tmodel, individual);
                 }
                 catch (Exception e)
                 {                   
+                    throw;
                 }
 
                 // Ncomp is assigned again after ReadModel, so a compartment count loaded from the
@@ -776,15 +777,11 @@ namespace SybeTia.Core.MwPharm
                     TActiveX.DosManX.Patient.dt = 24.0;
                 }
 
-                // For Jelliffe the current engine Ccr is shifted into Ccr0 before ccr2 becomes the
-                // new Ccr, so the previous value must still be present at this point;
-                // Patient.Reset() above runs first, so on the database path Ccr0 receives whatever
-                // Reset left.
+                // For Jelliffe the first creatinine ccr becomes the earlier value Ccr0 and ccr2 the
+                // new Ccr.
                 if ((RenalFunction == TXRFunc.Jelliffe))
                 {
-                    // Order matters: swapping these two lines would copy the new ccr2 value into
-                    // Ccr0 as well.
-                    TActiveX.DosManX.Patient.Ccr0 = TActiveX.DosManX.Patient.Ccr;
+                    TActiveX.DosManX.Patient.Ccr0 = ccr * TActiveX.DosManX.Patient.CrCor;
                     TActiveX.DosManX.Patient.Ccr = ccr2 * TActiveX.DosManX.Patient.CrCor;
                 }
                 else
@@ -1121,17 +1118,17 @@ namespace SybeTia.Core.MwPharm
 
                 try
                 {
-                    // If loading fails, the freshly created engine is used with its defaults and
-                    // no error reaches the caller.
+                    // If loading fails, the error reaches the caller; nothing is calculated on a
+                    // default engine and the dump is not overwritten.
                     DosMan.Load("Dump.bin");
                 }
                 catch (Exception e)
                 {
                     Console.WriteLine(e.Message);
+                    throw;
                 }
 
-                // This sets pSSdos on the shared engine, not on the loaded DosMan used below.
-                TActiveX.DosManX.Settings.pSSdos = MwPharmProperties.Settings.Default.pssdos;
+                DosMan.Settings.pSSdos = MwPharmProperties.Settings.Default.pssdos;
 
                 // .............. Read dosage ...................
                 IXDosage rt_dos = DosMan.Dosage;
@@ -1157,11 +1154,9 @@ namespace SybeTia.Core.MwPharm
 
                 DosMan.Patient.Bw = Convert.ToDouble(currentPatient.Bw);
                 DosMan.Patient.Bh = Convert.ToDouble(currentPatient.Bh / 100.0);
-                // Age comes from WrappedPatAge, which only sets height, not from the date of birth
-                // as in the other paths.
-                DosMan.Patient.Age = WrappedPatAge(Convert.ToDouble(currentPatient.Bh));
+                DosMan.Patient.Age = Convert.ToDouble(AgeCounting(currentPatient.Dob));
 
-                if (currentPatient.Sex == 0)
+                if (currentPatient.Sex == 1)
                 {
                     DosMan.Patient.Sex = TXSex.stFemale;
                 }
@@ -1173,11 +1168,12 @@ namespace SybeTia.Core.MwPharm
                 DosMan.Patient.Ccr = Convert.ToDouble(currentPatient.Ccr) * rt_pat.CrCor;
                 DosMan.Patient.CalcParms();
 
-                // Only the plan regimen receives the new values; Tinf is not applied on this path.
+                // Only the plan regimen receives the new values.
                 rt_reg_HO.Dl = Dl;
                 rt_reg_HO.Dm = Dm;
                 rt_reg_HO.Ndos = Ndos;
                 rt_reg_HO.Tint = Tint;
+                rt_reg_HO.Tinf = Tinf;
 
                 try
                 {
