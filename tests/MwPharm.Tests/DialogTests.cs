@@ -83,6 +83,49 @@ namespace MwPharm.Tests
         }
 
         [Fact]
+        public void PatientDerivedValuesFollowTheirInputs()
+        {
+            var form = Open(new PatientSelection { PatientId = 1 });
+            Field<DateTimePicker>(form, "dobDateTimePicker").Value = new DateTime(1971, 5, 1);
+            Assert.Equal("19710501", Field<Patient>(form, "currentPatient").Number2);
+            Field<TabControl>(form, "tcPatient").SelectedIndex = 1;
+            Field<ComboBox>(form, "renalfunctioncomboBox").SelectedIndex = 6;
+            Field<NumericUpDown>(form, "nudUserClrEdit").Value = 60;
+            Assert.Equal(60, Math.Truncate(Convert.ToDouble(Field<Label>(form, "label3clcr2value").Text)));
+        }
+
+        [Fact]
+        public void PatientOkOfClinicalDataKeepsTheDialogOpenWhenSavingFails()
+        {
+            var form = new PatientSelection { PatientId = 1 };
+            using (Timer click = new Timer { Interval = 200, Enabled = true }, close = new Timer { Interval = 200, Enabled = true })
+            {
+                // The row is changed under the open dialog, so its save fails; the other timer closes the message.
+                click.Tick += delegate
+                {
+                    click.Stop();
+                    Db.ExecuteCommand("UPDATE Patients SET Pathology = 'x' WHERE PatientId = 1");
+                    Field<TabControl>(form, "tcPatient").SelectedIndex = 1;
+                    Field<Button>(form, "btOK2").PerformClick();
+                    form.Close();
+                };
+                close.Tick += delegate { Form top = Application.OpenForms.Cast<Form>().Last(); if (top != form) top.Close(); };
+                Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+            }
+        }
+
+        [Fact]
+        public void ParametersCancelGivesCancel()
+        {
+            int drug = 1, patient = 1;
+            using (Timer timer = new Timer { Interval = 200, Enabled = true })
+            {
+                timer.Tick += delegate { timer.Stop(); Field<Button>(Application.OpenForms.Cast<Form>().Last(), "btCancel").PerformClick(); };
+                Assert.Equal(DialogResult.Cancel, Parameters.ShowForm(ref drug, ref patient));
+            }
+        }
+
+        [Fact]
         public void DrugSavesAndEdits()
         {
             var form = Open(new DrugEdit());
@@ -93,6 +136,10 @@ namespace MwPharm.Tests
             Type(form, "ncTextBox", "2");
             Call(form, "buttonOK_Click");
             Assert.Equal(2, Db.Drugs.Single(x => x.DrugName == "Vanco").Nc);
+            form = Open(new DrugEdit { DrugId = 99 });
+            Type(form, "drugNameTextBox1", "Amika");
+            Call(form, "buttonOK_Click");
+            Assert.Single(Db.Drugs.Where(x => x.DrugName == "Amika"));
         }
 
         [Fact]

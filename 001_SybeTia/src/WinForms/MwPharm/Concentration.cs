@@ -48,8 +48,8 @@ namespace SybeTia.WinForms.MwPharm
         /// </summary>
         public static DialogResult ShowForm(ref int drugId)
         {
-            var frm = new Concentration() { DrugId = drugId };
-            return frm.ShowDialog();
+            using (var frm = new Concentration() { DrugId = drugId })
+                return frm.ShowDialog();
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -287,7 +287,7 @@ namespace SybeTia.WinForms.MwPharm
             // btCancel
             // 
             this.btCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btCancel.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btCancel.Location = new System.Drawing.Point(151, 226);
             this.btCancel.Name = "btCancel";
             this.btCancel.Size = new System.Drawing.Size(73, 23);

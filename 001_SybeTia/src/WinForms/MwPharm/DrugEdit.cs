@@ -59,9 +59,9 @@ namespace SybeTia.WinForms.MwPharm
 			currentDrug.LastModified = DateTime.Now;
 			Console.WriteLine(DrugId);
 			
-			// Only id 0 inserts; a loaded row is already tracked by dcx and is saved by
-			// SubmitChanges alone.
-			if (this.DrugId == 0)
+			// Only a drug that has no row yet (id 0, or an id that matched no row) inserts; a
+			// loaded row is already tracked by dcx and is saved by SubmitChanges alone.
+			if (currentDrug.DrugId == 0)
 			{
 				
 				try

@@ -812,7 +812,7 @@ namespace SybeTia.WinForms.MwPharm
         /// </summary>
         private void historyBindingSource_DataError(object sender, BindingManagerDataErrorEventArgs e)
         {
-            MessageBox.Show(string.Format(SybeTia.Core.MwPharm.LocalizedText.GetStringMain("SAVE_HISTORY_ERROR"), e.ToString()));
+            MessageBox.Show(string.Format(SybeTia.Core.MwPharm.LocalizedText.GetStringMain("SAVE_HISTORY_ERROR"), e.Exception.Message));
             
         }
 

@@ -35,6 +35,7 @@ namespace SybeTia.WinForms.MwPharm
             TextLogView.DrugId = drugId;
             TextLogView.PaciId = paciId;
             DialogResult res = TextLogView.ShowDialog();
+            TextLogView.Dispose();
             return res;
         }
 
@@ -379,7 +380,7 @@ namespace SybeTia.WinForms.MwPharm
             // 
             // btCancel
             // 
-            this.btCancel.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btCancel.Location = new System.Drawing.Point(202, 352);
             this.btCancel.Name = "btCancel";
             this.btCancel.Size = new System.Drawing.Size(75, 23);

@@ -544,7 +544,7 @@ namespace SybeTia.WinForms.MwPharm
 			// 
 			// btOK2
 			// 
-			this.btOK2.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.btOK2.DialogResult = System.Windows.Forms.DialogResult.None;
 			resources.ApplyResources(this.btOK2, "btOK2");
 			this.btOK2.Name = "btOK2";
 			this.btOK2.UseVisualStyleBackColor = true;
@@ -1217,7 +1217,7 @@ namespace SybeTia.WinForms.MwPharm
 		/// closewindow 1 closes the dialog, but only if no save step failed. closewindow 0 saves
 		/// and keeps it open.
 		/// </summary>
-		void save(int closewindow)
+		bool save(int closewindow)
 		{
 			int enableClose=1;
 			//UPDATE datetimestamp
@@ -1240,7 +1240,7 @@ namespace SybeTia.WinForms.MwPharm
 
 			Console.WriteLine (PatientId);
 			// PatientId 0 means the record is new. It is inserted, then its generated id is read
-			// back by Number, FullName and Dob. When several rows match, the first one is taken.
+			// back by Number, FullName and Dob. When several rows match, the newest one is taken.
 			if (PatientId == 0) { 
 				try {
 					Console.WriteLine (currentPatient.FullName);
@@ -1264,7 +1264,7 @@ namespace SybeTia.WinForms.MwPharm
 						{
 
 						try {
-							PatientId = idP.First();
+							PatientId = idP.Max();
 	                    } catch (Exception exc) {
 		                    Console.WriteLine (exc.Message);
 		                    MessageBox.Show (String.Format (LocalizedText.GetStringMain ("132"), exc.Message.ToString ()));
@@ -1292,8 +1292,10 @@ namespace SybeTia.WinForms.MwPharm
 			}  
 		
 			if (enableClose == 1 && closewindow == 1) {
+				DialogResult = DialogResult.OK;
 				Close ();
 			}
+			return enableClose == 1;
 		}
 
        
@@ -1658,6 +1660,8 @@ namespace SybeTia.WinForms.MwPharm
 		/// </summary>
 		void dobDateTimePicker_ValueChanged(object sender, EventArgs e)
 		{
+			// The picker's binding writes Dob only on validation, so it is written here first.
+			dobDateTimePicker.DataBindings["Value"].WriteValue ();
 			if (numberTextBox.Text != "" && fullNameTextBox.Text != "") {
 				textBoxPatientAge.Text = WrapperClass.AgeCounting (dobDateTimePicker.Value);
                     
@@ -1755,8 +1759,8 @@ namespace SybeTia.WinForms.MwPharm
 			// Bisection on currentPatient.Ccr, starting from the user's value inside 0..9999. The
 			// target is nudUserClrEdit, compared with label3clcr2value. A shown value below the
 			// target lowers max to the current Ccr, and one above it raises min. Either way the
-			// next Ccr is the midpoint rounded to 2 decimals. Example: Ccr 100 with the shown
-			// value too low gives max 100 and next Ccr 50.
+			// next Ccr is the midpoint rounded to 2 decimals, and the shown value is recalculated
+			// from it. Example: Ccr 100 with the shown value too low gives max 100 and next Ccr 50.
 			while (stopCounting == false) {
 				Console.WriteLine ("clcr2value: " + label3clcr2value.Text);
 				Console.WriteLine ("nudUserValue: " + Convert.ToString (nudUserClrEdit.Value));
@@ -1774,6 +1778,7 @@ namespace SybeTia.WinForms.MwPharm
 					best1 = Math.Round (best1, 2);
 					currentPatient.Ccr = best1;
 				}
+				RecalculateButton_Click (sender, e);
 				// The loop ends when the truncated shown value equals the rounded target, or after
 				// 200 passes, whichever comes first.
 				if (Math.Truncate(Convert.ToDouble (label3clcr2value.Text)) == Math.Round (Convert.ToDouble (nudUserClrEdit.Value))) {
@@ -1881,9 +1886,8 @@ namespace SybeTia.WinForms.MwPharm
 			if (MessageBox.Show("Are you sure that you want restore this patient record ?\n[YES/NO]", "Sure?", MessageBoxButtons.YesNo) == DialogResult.Yes) {
 				currentPatient.Canceled = false;
 
-				if (Validation())
+				if (Validation() && save (1))
 				{
-					save (1);
 					MessageBox.Show ("Patient was restored succesfly");
 				}
 			}
