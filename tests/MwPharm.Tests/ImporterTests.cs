@@ -105,6 +105,16 @@ namespace MwPharm.Tests
         }
 
         [Fact]
+        public void ExportToolRunsFromTheChosenFolder()
+        {
+            string dir = (string)typeof(Importer).GetField("foldername", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(imp);
+            File.WriteAllText(Path.Combine(dir, "DUMPDAT.EXE"), "#!/bin/sh\ntouch \"$(dirname \"$0\")/exported\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "DUMPDAT.EXE")).WaitForExit();
+            Click("btExportData_Click");
+            Assert.True(File.Exists(Path.Combine(dir, "exported")));
+        }
+
+        [Fact]
         public void CleanEmptiesTablesAndReseeds()
         {
             ImportTwice();

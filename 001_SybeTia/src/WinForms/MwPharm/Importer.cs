@@ -306,9 +306,9 @@ namespace SybeTia.WinForms.MwPharm
 
         private void btExportData_Click(object sender, EventArgs e)
         {
-            // The program name is not combined with foldername. The shell resolves it from the
-            // working directory and the search path.
-            StartProcess("DUMPDAT.EXE", "");
+            // The tool is started from the chosen DOS folder; with no folder chosen, the shell
+            // resolves it from the working directory and the search path.
+            StartProcess(Path.Combine(foldername, "DUMPDAT.EXE"), "");
         }
 
         // clean data in Windows version of MwPharm
@@ -560,7 +560,7 @@ namespace SybeTia.WinForms.MwPharm
             string s = "";
             if (finfo.Exists)
             {
-                System.IO.StreamReader file = new System.IO.StreamReader(foldername + "\\NAW330.TXT");
+                System.IO.StreamReader file = new System.IO.StreamReader(finfo.FullName);
                 bool ok_EndOfLines=true;
                 // Each pass reads one whole patient record as a fixed sequence of lines: header,
                 // identity, measurements, drug name, parm line, 15 kinetic values, pat line,
@@ -1117,7 +1117,7 @@ namespace SybeTia.WinForms.MwPharm
             string s = "";
             if (finfo.Exists)
             {
-                System.IO.StreamReader file = new System.IO.StreamReader(foldername + "\\GEN330.TXT");
+                System.IO.StreamReader file = new System.IO.StreamReader(finfo.FullName);
                 bool ok_EndOfLines = true;
                 while (ok_EndOfLines)
                 {
