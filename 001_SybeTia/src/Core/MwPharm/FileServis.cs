@@ -197,6 +197,7 @@ namespace SybeTia.Core.MwPharm
 	        {
                 // Открываем существующий 
 	       	    StreamReader fr = new StreamReader(filename);
+	       	    try {
 			    Number=fr.ReadLine();
 			    // Same count rule as ReadAll: "3" joins two lines, each followed by a newline; the
 			    // count line itself is not included.
@@ -205,7 +206,9 @@ namespace SybeTia.Core.MwPharm
 				    s+=fr.ReadLine();
 				    s+='\n';
 			    }
+	       	    } finally {
                 fr.Close();
+	       	    }
 	        }
 	        else
 	        {

@@ -74,9 +74,10 @@ namespace SybeTia.WinForms.MwPharm
                     if (login.ShowDialog() != DialogResult.OK) return;
                 }
 
+                Core.MwPharm.Splash splash = null;
                 try
                 {
-                    Core.MwPharm.Splash splash = new Core.MwPharm.Splash();
+                    splash = new Core.MwPharm.Splash();
                     splash.Show();
                     // Refresh paints the splash right away because no message loop runs yet to
                     // paint it.
@@ -91,6 +92,7 @@ namespace SybeTia.WinForms.MwPharm
                 }
                 catch (Exception ex)  //nemam DB na localhostu,  spojeni se nepodrilo
                 {
+                    if (splash != null) splash.Close();
                     // Any exception from building or running the main form is reported as a
                     // missing database connection, with the exception message filling the format
                     // slot.

@@ -41,7 +41,8 @@ namespace SybeTia.WinForms.MwPharm
 		protected void SeniorInspectLoginForm_SettingsSaved(object sender, System.EventArgs e) {
 			DataClasses1DataContext.DynamicConnectionString = ConnectionString();
 			TModelReader.ConString = DataClasses1DataContext.DynamicConnectionString;
-			MessageBox.Show("Settings Saved \n\n"+ConnectionString());
+			// The password is shown masked, as in its box.
+			MessageBox.Show("Settings Saved \n\n"+DataClasses1DataContext.DynamicConnectionString.Replace("Password=" + edPassword.Text + ";", "Password=" + new string(edPassword.PasswordChar, edPassword.Text.Length) + ";"));
 		}
 		
 		protected override void LoadSqlUserInfo()
@@ -121,7 +122,7 @@ namespace SybeTia.WinForms.MwPharm
                 // to the formatting culture.
                 if (language=="cs-CZ" || language=="en-US" || language=="en-EN")
                 {
-                    Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(language);
+                    Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(language == "en-EN" ? "en-US" : language);
                     Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
                 }
                 else

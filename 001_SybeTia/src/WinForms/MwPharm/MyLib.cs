@@ -4,6 +4,9 @@ namespace SybeTia.WinForms.MwPharm
 {
     class MyLib
     {
+        // One generator for every call, so calls in quick succession don't repeat a clock seed.
+        static Random rnd1 = new Random();
+
         public static double MyFunction(double a)
         {
             return a;
@@ -20,7 +23,6 @@ namespace SybeTia.WinForms.MwPharm
         /// </summary>
         public static double MyRandom(int max)
         {
-            Random rnd1 = new Random();
             int a = rnd1.Next(max);
             Console.WriteLine(a);
             return a;
@@ -28,7 +30,6 @@ namespace SybeTia.WinForms.MwPharm
         }
         public static double MyRandomDouble()
         {
-                Random rnd1 = new Random();
                 double a = rnd1.NextDouble();
                 Console.WriteLine(a);
                 return a;
