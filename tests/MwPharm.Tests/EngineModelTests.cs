@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
 using System.Runtime.InteropServices;
 using mw_ModManX;
 using SybeTia.Core.MwPharm;
@@ -51,6 +53,34 @@ namespace MwPharm.Tests
             double[] last = points[99];
             Assert.Equal(22, last[0], 6);
             Assert.Equal(10 * Math.Exp(-5 / 50.0 * last[0]), last[1], 6);
+        }
+
+        [Fact]
+        public void DecimalCommaCultureWritesNumbersTheModelManagerReads()
+        {
+            Init();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("cs-CZ");
+                TModel model = new TModel(1, 1) { nComp = 1 };
+                model.symbolList.Add(TSymbol.Create("V1", 50, 0, 0, 0, false));
+                model.symbolList.Add(TSymbol.Create("CLm", 5, 0, 0, 0, false));
+                model.eventList.Add(new TEvent(new DateTime(2020, 1, 1, 8, 0, 0)) { dose = 2.5, roa = 3, tint = 10, ndos = 1 });
+                model.Build(false);
+                List<double[]> points = new List<double[]>();
+                IXModManEvents_SimOutputEventHandler output = (int i, int type, ref bool stop) =>
+                    points.Add(new[] { TActiveX.ModManX.ModInfo.Tsim, TActiveX.ModManX.ModInfo.Symbols(TSymType.sdVariable, "C1", "Disp").Value });
+                TActiveX.ModManX.SimOutput += output;
+                try { TActiveX.ModManX.Simulate(); }
+                finally { TActiveX.ModManX.SimOutput -= output; }
+                Assert.Equal(2.5 / 50, points[0][1], 9);
+                Assert.Equal(22, points[99][0], 6);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

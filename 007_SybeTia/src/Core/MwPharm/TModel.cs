@@ -391,9 +391,9 @@ namespace SybeTia.Core.MwPharm
 			{
 				string day = evt.time.ToString("dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
-				string weight = (evt.bw == null) ? "-" : evt.bw.ToString();
-				string ccreat = (evt.ccr == null) ? "-" : evt.ccr.ToString();
-				string cconc  = (evt.conc == null) ? "-" : evt.conc.ToString();
+				string weight = (evt.bw == null) ? "-" : evt.bw.Value.ToString(CultureInfo.InvariantCulture);
+				string ccreat = (evt.ccr == null) ? "-" : evt.ccr.Value.ToString(CultureInfo.InvariantCulture);
+				string cconc  = (evt.conc == null) ? "-" : evt.conc.Value.ToString(CultureInfo.InvariantCulture);
 
 				// Creatinine goes in wrapped as Creat(value); "-" marks a missing value in the
 				// matrix.
@@ -442,7 +442,7 @@ namespace SybeTia.Core.MwPharm
 				{
 					// evt.roa indexes TEvent.input; an index outside that array throws.
 					roa = (evt.roa != null) ? TEvent.input[(int)evt.roa] : "";
-					WriteLine("EVENTS", null, day + "\t" + TUtility.FormatLine(2, roa, "" + dose, "" + dur, "" + pause, "" + num));
+					WriteLine("EVENTS", null, day + "\t" + TUtility.FormatLine(2, roa, dose.ToString(CultureInfo.InvariantCulture), dur.ToString(CultureInfo.InvariantCulture), pause.ToString(CultureInfo.InvariantCulture), "" + num));
 					// A course of num repeats at pause hours ends (num+1)*pause hours after the
 					// event, so the simulation must run at least that far. Example: num 3, pause
 					// 12 gives 48 hours.
@@ -456,7 +456,7 @@ namespace SybeTia.Core.MwPharm
 				if (qec != 0 && hasDialysis)
 				{
 					roa = "Rdia";
-					WriteLine("EVENTS", null, day + "\t" + TUtility.FormatLine(2, roa, "Flow(" + qec + ")", "" + dec, "" + tec, "" + nec));
+					WriteLine("EVENTS", null, day + "\t" + TUtility.FormatLine(2, roa, "Flow(" + qec.ToString(CultureInfo.InvariantCulture) + ")", dec.ToString(CultureInfo.InvariantCulture), tec.ToString(CultureInfo.InvariantCulture), "" + nec));
 					x = evt.time.AddHours((nec+1) * tec);
 
 					if (hmax < x)  hmax = x;
@@ -470,7 +470,7 @@ namespace SybeTia.Core.MwPharm
 
 			WriteLine("CONSTANTS", null, "Sys.Toff\t" + toff.ToString("dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture));
 			WriteLine("CONSTANTS", null, "Pat.BDate\t" + birthDate.ToString("dd-MM-yyyy", CultureInfo.InvariantCulture));
-			WriteLine("SIMULATION", "Duration", "" + hours);
+			WriteLine("SIMULATION", "Duration", hours.ToString(CultureInfo.InvariantCulture));
 		}
 
 		// Dosing
@@ -763,10 +763,10 @@ namespace SybeTia.Core.MwPharm
 				tinf     = 0;
 			}
 
-			WriteLine("CONSTANTS", null, "Sys.Toff\t" + toff.ToString(fmtday));
-			WriteLine("CONSTANTS", null, "Pat.BDate\t" + bday.ToString(fmtday));
+			WriteLine("CONSTANTS", null, "Sys.Toff\t" + toff.ToString(fmtday, invar));
+			WriteLine("CONSTANTS", null, "Pat.BDate\t" + bday.ToString(fmtday, invar));
 
-			WriteLine("SIMULATION", "Duration", time.ToString("0.0"));
+			WriteLine("SIMULATION", "Duration", time.ToString("0.0", invar));
 
 			string obj;
 
@@ -794,7 +794,7 @@ namespace SybeTia.Core.MwPharm
 
 		public void WriteEvent(string time, string obj, double eval, double tdur, double tint, int n)
 		{
-			TActiveX.ModManX.ModFile.WriteString("EVENTS", "", TUtility.FormatLine(2, time, obj, eval.ToString("0.00"), tdur.ToString("0.00"), tint.ToString("0.00"), n.ToString()));
+			TActiveX.ModManX.ModFile.WriteString("EVENTS", "", TUtility.FormatLine(2, time, obj, eval.ToString("0.00", CultureInfo.InvariantCulture), tdur.ToString("0.00", CultureInfo.InvariantCulture), tint.ToString("0.00", CultureInfo.InvariantCulture), n.ToString()));
 		}
 
 		public void WriteLine(string section, string symbol, string line)
