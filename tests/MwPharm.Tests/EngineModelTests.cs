@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Threading;
 using System.Runtime.InteropServices;
 using mw_ModManX;
@@ -81,6 +82,17 @@ namespace MwPharm.Tests
             {
                 Thread.CurrentThread.CurrentCulture = culture;
             }
+        }
+
+        [Fact]
+        public void KnownPatientWithoutEventsStartsTodayAndSpansNoTime()
+        {
+            Init();
+            string today = DateTime.Now.ToString("dd-MM-yyyy", CultureInfo.InvariantCulture);
+            new TModel(1, 1) { nComp = 1, birthDate = new DateTime(1970, 5, 1) }.Build(false);
+            Assert.Equal("0", TActiveX.ModManX.ModFile.ReadString("SIMULATION", "Duration", "none"));
+            TActiveX.SaveModel("\\EngineModelTest.mod");
+            Assert.Contains("Sys.Toff\t" + today + " ", File.ReadAllText(Path.Combine(TActiveX.AppPath, "EngineModelTest.mod")));
         }
 
         [Fact]

@@ -409,8 +409,8 @@ namespace SybeTia.Core.MwPharm
 		{
 			double hours;
 			DateTime x;
-			// Start at the extremes so the first event sets both bounds; with no events toff stays
-			// MaxValue and hmax MinValue.
+			// Start at the extremes so the first event sets both bounds; with no events both are set
+			// to now after the loop.
 			DateTime toff = DateTime.MaxValue;
 			DateTime hmax = DateTime.MinValue;
 			string roa	= "";
@@ -462,6 +462,10 @@ namespace SybeTia.Core.MwPharm
 					if (hmax < x)  hmax = x;
 				}
 			}
+
+			// Without events the model starts now, the time the patient's age is taken at, and spans
+			// no time.
+			if (eventList.Count == 0) toff = hmax = DateTime.Now;
 
 			// Simulated span is the first to the last event, including the end of repeated dosing
 			// or dialysis courses, plus 10% margin. Example: events spanning 100 hours give a
