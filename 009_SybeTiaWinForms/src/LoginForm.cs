@@ -126,6 +126,8 @@ namespace SybeTia.WinForms
                 Settings.Default.Language = Thread.CurrentThread.CurrentUICulture.LCID;
             }
             LoadSettings();
+            // Applies the empty list, so the combo starts disabled until Languages is set.
+            Languages = languages;
         }
         
         protected string GetString(string resource)
