@@ -227,8 +227,8 @@ namespace SybeTia.WinForms
             Cursor = Cursors.WaitCursor;
             try
             {
-                SqlConnection oConnection = new SqlConnection(ConnectionString());
-                oConnection.Open();
+                using (SqlConnection oConnection = new SqlConnection(ConnectionString()))
+                    oConnection.Open();
                 return true;
             }
             catch (Exception ex)
@@ -264,9 +264,10 @@ namespace SybeTia.WinForms
                 connectionString = "Server={0};Database={2};User ID={4};Password={5};Trusted_Connection=False;";
             }
 
+            // The password is shown masked, as in its box.
             MessageBox.Show("ConnectionString= " + string.Format(
                     connectionString, edServer.Text, nudSqlTcpPort.Text, edDatabase.Text,
-                    rbWindowsSecurity.Checked, edLogin.Text, edPassword.Text));
+                    rbWindowsSecurity.Checked, edLogin.Text, new string(edPassword.PasswordChar, edPassword.Text.Length)));
 
             return String.Format(
                   connectionString, edServer.Text, nudSqlTcpPort.Text, edDatabase.Text,

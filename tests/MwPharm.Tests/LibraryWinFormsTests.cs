@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SybeTia.WinForms;
 using Xunit;
@@ -22,6 +23,15 @@ namespace MwPharm.Tests
                 rbSqlLogin.Checked = true;
                 ((Button)AcceptButton).PerformClick();
             }
+            public bool Test(string server, string password)
+            {
+                edServer.Text = server;
+                edDatabase.Text = edLogin.Text = "sa";
+                edPassword.Text = password;
+                rbSqlLogin.Checked = true;
+                return TestConnection();
+            }
+            public string Connection() { return ConnectionString(); }
         }
 
         static Bitmap Draw(Control control, int width, int height)
@@ -121,6 +131,41 @@ namespace MwPharm.Tests
                 Assert.Equal(DialogResult.OK, form.ShowDialog());
                 Assert.Empty(servers);
             }
+        }
+
+        [Fact]
+        public void LoginTestHidesThePasswordAndReleasesItsConnection()
+        {
+            string server = new SqlConnectionStringBuilder(TestDatabase.Start()).DataSource;
+            var texts = new List<string>();
+            using (TestLoginForm form = new TestLoginForm())
+            using (Timer close = new Timer { Interval = 100, Enabled = true })
+            {
+                // Closes each message box and keeps its text.
+                close.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault();
+                    if (box == null || box == form) return;
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.Close();
+                };
+                Assert.True(form.Test(server, "Secret1"));
+                // The pooled connection that a test used is free again for the next one.
+                System.Guid id;
+                using (SqlConnection first = new SqlConnection(form.Connection()))
+                {
+                    first.Open();
+                    id = first.ClientConnectionId;
+                }
+                Assert.True(form.Test(server, "Secret1"));
+                using (SqlConnection next = new SqlConnection(form.Connection()))
+                {
+                    next.Open();
+                    Assert.Equal(id, next.ClientConnectionId);
+                }
+            }
+            Assert.NotEmpty(texts);
+            Assert.DoesNotContain(texts, t => t.Contains("Secret1"));
         }
     }
 }
