@@ -356,7 +356,7 @@ namespace SybeTia.WinForms
                 if (skipLoginByButton || s == "skiplogin" || s == "-skiplogin" || s == "/skiplogin")
                     return true;
             }
-            return false;
+            return skipLoginByButton;
         }
         /// <summary>
         /// Static, so it is shared by every LoginForm in the process; it is never reset here.

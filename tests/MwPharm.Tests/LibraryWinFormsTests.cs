@@ -105,6 +105,16 @@ namespace MwPharm.Tests
         {
             Assert.True(LoginForm.IsSkipLogin(new[] { "-en", "/SkipLogin" }));
             Assert.False(LoginForm.IsSkipLogin(new[] { "-en" }));
+            using (TestLoginForm form = new TestLoginForm())
+                form.ShortCut_Skip();
+            try
+            {
+                Assert.True(LoginForm.IsSkipLogin(new string[0]));
+            }
+            finally
+            {
+                typeof(LoginForm).GetField("skipLoginByButton", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+            }
         }
 
         [Fact]
