@@ -49,5 +49,20 @@ namespace MwPharm.Tests
             TModelReader.ReadEvents(m);
             Assert.Equal(new object[] { "A", 3.0, 2.0, 500.0, 1 }, new object[] { m.drugName, m.Symbol("CLm").value, m.Symbol("CLm_").value, m.eventList.Single().dose, TModelReader.FirstDrugInHistory(1) });
         }
+
+        [Fact]
+        public void ModelReaderGivesBackItsConnectionsToAPoolOfOne()
+        {
+            TActiveX.Initialize(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
+            db.ExecuteCommand("INSERT INTO Patients (FullName, Dob, Sex, Bw, Bh, Ccr, Canceled) VALUES ('Eva', '1970-05-01', 1, 70, 175, 80, 0)");
+            db.ExecuteCommand("INSERT INTO History (PatientId, DrugId, Status, DateTime, Dose, Canceled) VALUES (1, 1, 1, '2024-03-01 08:00', 500, 0)");
+            TModelReader.ConString += ";Max Pool Size=1;Connect Timeout=2";
+            var m = new TModel(1, 1);
+            TModelReader.ReadPatient(m);
+            TModelReader.ReadEvents(m);
+            Assert.Equal(1, TModelReader.FirstDrugInHistory(1));
+            Assert.Equal(1, TModelReader.FirstDrugInHistory(1));
+            Assert.Equal(new object[] { "Eva", 1 }, new object[] { m.patName, m.eventList.Count });
+        }
     }
 }

@@ -92,6 +92,8 @@ namespace SybeTia.Core.MwPharm
 				}
 
 				model.symbolList.Add(TSymbol.Create("RFunc", rfunc, 0, 0, 0, model.isMetabolite));
+				dar.Close();
+				con.Close();
 			}
 			catch (Exception exc)
 			{
@@ -134,6 +136,8 @@ namespace SybeTia.Core.MwPharm
 				evt.dec = dar["Dec"] == DBNull.Value ? null : (double?)dar["Dec"];
 				model.eventList.Add(evt);
 			}
+			dar.Close();
+			con.Close();
 		}
 
 		public static void ReadDrug(TModel model)
@@ -384,6 +388,8 @@ namespace SybeTia.Core.MwPharm
 			{
 				drugID = (int)dar["DrugID"];
 			}
+			dar.Close();
+			con.Close();
 
 			return (drugID == null) ? 0 : (int)drugID;
 		}
