@@ -23,6 +23,11 @@ namespace SybeTia.Core
         private Thread loadingThread;
 
         /// <summary>
+        /// Lock for storing and clearing loadingThread and LoadingInProgress
+        /// </summary>
+        private readonly object loadingLock = new object();
+
+        /// <summary>
         /// Data loading error message
         /// </summary>
         private string errorMessage;
@@ -133,10 +138,13 @@ namespace SybeTia.Core
                     throw new InvalidOperationException("Can not start a new asynchronous data loading without canceling the unfinished previous one.");
                 }
             }
-            else
+
+            // Get reference to current thread
+            lock (loadingLock)
             {
-                // When an abort was requested, AbortLoading leaves the flag false and this branch
-                // is skipped, so the flag stays false for the rest of this load.
+                // The thread is stored with the flag, also after an abort, so AbortLoading aborts
+                // this load and not the one it replaced.
+                loadingThread = Thread.CurrentThread;
                 LoadingInProgress = true;
             }
 
@@ -161,7 +169,15 @@ namespace SybeTia.Core
             finally
             {
                 // Cleared when this load ends, also when it throws, so the next LoadData can start.
-                LoadingInProgress = false;
+                // An aborted load that ends after a newer one started leaves the newer one's state.
+                lock (loadingLock)
+                {
+                    if (loadingThread == Thread.CurrentThread)
+                    {
+                        loadingThread = null;
+                        LoadingInProgress = false;
+                    }
+                }
             }
 
             lastQueryDuration = sp.ElapsedMilliseconds;
@@ -202,9 +218,12 @@ namespace SybeTia.Core
         /// <param name="id">Searching id</param>
         public void LoadDataAsync(bool abortCurrentRequest, int? id)
         {
-            // A new worker is created per call, so the abortCurrentRequest argument is not passed
-            // on. bw_DoWork always calls LoadData with abort set to true, which aborts any load
-            // still running.
+            // A new worker is created per call, and bw_DoWork always calls LoadData with abort set
+            // to true, which aborts any load still running; so without abortCurrentRequest a running
+            // load is refused here, as LoadData refuses it.
+            if (LoadingInProgress && !abortCurrentRequest)
+                throw new InvalidOperationException("Can not start a new asynchronous data loading without canceling the unfinished previous one.");
+
             BackgroundWorker bw = new BackgroundWorker();
             bw.DoWork += new DoWorkEventHandler(bw_DoWork);
             bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
@@ -240,12 +259,19 @@ namespace SybeTia.Core
         /// </summary>
         public void AbortLoading()
         {
-            if (this.LoadingInProgress)
+            // The thread is read with the flag under the lock, as the aborted load clears both.
+            Thread thread;
+            lock (loadingLock)
             {
-                loadingThread.Abort();
+                thread = this.LoadingInProgress ? loadingThread : null;
+            }
+
+            if (thread != null)
+            {
+                thread.Abort();
                 // The wait is capped at one second. After that the flag is cleared and
                 // LoadingAborted is raised, whether or not the thread has ended.
-                loadingThread.Join(1000);
+                thread.Join(1000);
 
                 this.LoadingInProgress = false;
 
@@ -258,16 +284,7 @@ namespace SybeTia.Core
         {
             try
             {
-                // Get reference to current thread
-                lock (new Object())
-                {
-                    // The thread is stored so AbortLoading can abort it. It stays null until the
-                    // worker reaches this line and again after finally, so AbortLoading called in
-                    // those windows has no thread to abort.
-                    loadingThread = Thread.CurrentThread;
-                }
-
-                // Go
+                // Go; LoadData stores this thread for AbortLoading and clears it when done
                 e.Result = LoadData(true, (int?)e.Argument);
             }
             catch (ThreadAbortException)
@@ -276,13 +293,6 @@ namespace SybeTia.Core
             catch (Exception ex)
             {
                 errorMessage = ex.Message;
-            }
-            finally
-            {
-                loadingThread = null;
-                // The flag is cleared here on the worker thread, before bw_RunWorkerCompleted
-                // runs, so a new load can start before the completed or failed handler is raised.
-                LoadingInProgress = false;
             }
         }
     }

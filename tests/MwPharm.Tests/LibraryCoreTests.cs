@@ -122,6 +122,46 @@ namespace MwPharm.Tests
         }
 
         [Fact]
+        public void BackgroundDataLoaderNewAsyncLoadAbortsRunningOne()
+        {
+            BackgroundDataLoader loader = new BackgroundDataLoader();
+            ManualResetEvent started = new ManualResetEvent(false), second = new ManualResetEvent(false), done = new ManualResetEvent(false);
+            object data = null;
+            bool aborted = false, inProgress = false;
+            // Load 1 runs until aborted, and its abort waits in finally until load 3 runs.
+            loader.DataNeeded += (s, e) =>
+            {
+                if (e.Id == 1) { try { started.Set(); Thread.Sleep(10000); } finally { second.WaitOne(5000); } }
+                else { second.Set(); Thread.Sleep(500); inProgress = loader.LoadingInProgress; }
+                e.Data = e.Id;
+            };
+            loader.LoadingAborted += (s, e) => aborted = true;
+            loader.LoadingCompleted += (s, e) => { data = e.Data; done.Set(); };
+            // The aborted worker never completes, and xunit's own context would wait for it.
+            SynchronizationContext.SetSynchronizationContext(null);
+            loader.LoadDataAsync(1);
+            Assert.True(started.WaitOne(5000));
+            Assert.Throws<InvalidOperationException>(() => loader.LoadDataAsync(false, 2));
+            loader.LoadDataAsync(true, 3);
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal(new object[] { 3, true, true }, new object[] { data, aborted, inProgress });
+        }
+
+        [Fact]
+        public void BackgroundDataLoaderAbortsSynchronousLoad()
+        {
+            BackgroundDataLoader loader = new BackgroundDataLoader();
+            ManualResetEvent started = new ManualResetEvent(false);
+            loader.DataNeeded += (s, e) => { started.Set(); Thread.Sleep(10000); };
+            Thread thread = new Thread(() => loader.LoadData());
+            thread.Start();
+            Assert.True(started.WaitOne(5000));
+            loader.AbortLoading();
+            Assert.True(thread.Join(5000));
+            Assert.False(loader.LoadingInProgress);
+        }
+
+        [Fact]
         public void DummyPhoneCall()
         {
             DummyPhone phone = new DummyPhone();
