@@ -1029,7 +1029,7 @@ namespace SybeTia.Core
         {
             XmlNode node;
 
-            XmlNode metadata = xml.CreateElement("metadata");
+            XmlNode metadata = xml.CreateElement("author");
 
             if (!string.IsNullOrEmpty(Name))
             {

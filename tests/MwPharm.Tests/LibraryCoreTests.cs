@@ -54,10 +54,12 @@ namespace MwPharm.Tests
         public void GpxWrittenAndReadBack()
         {
             Gpx gpx = new Gpx("test");
+            gpx.Metadata = new GpxMetadata { Author = new GpxPerson { Name = "B" } };
             gpx.Wpts = new List<GpxWaypoint> { new GpxWaypoint(48.1173m, -11.5m) { Name = "A", Sat = 3, Fix = GpsFix._3d, Time = new DateTime(1994, 3, 23, 12, 35, 19) } };
             MemoryStream stream = new MemoryStream();
             gpx.GetGpxXml().Save(stream);
             Assert.Contains("<sat>3</sat>", gpx.GetGpxXml().OuterXml);
+            Assert.Contains("<author><name>B</name></author>", gpx.GetGpxXml().OuterXml);
             stream.Position = 0;
             Gpx read = new Gpx(stream);
             GpxWaypoint w = Assert.Single(read.Wpts);
