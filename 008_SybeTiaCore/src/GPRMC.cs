@@ -231,7 +231,8 @@ namespace SybeTia.Core
 		/// a decimal (e.g. 38.904744)
 		/// </summary>
 		/// <param name="input">Degrees, Minutes, Seconds string to convert</param>
-		public static void DegreeToDecimal(string input)
+		/// <returns>Decimal degrees, negative for S and W, rounded to 6 places</returns>
+		public static double DegreeToDecimal(string input)
 		{
 			double degrees = 0.0;
 			double minuteDecimal = 0.0;
@@ -250,10 +251,9 @@ namespace SybeTia.Core
 			string[] arryMinSeconds = input.Split(' ');
 
 			minuteDecimal = Convert.ToDouble(arryMinSeconds[1]);
-			// Only the whole-seconds part is used, so "17.08" counts as 17. For "38 54 17.08 N":
-			// 38 + 54/60 + 17/3600 = 38.904722.
-			string[] arrySeconds = arryMinSeconds[2].Split('.');
-			secondsDecimal = Convert.ToDouble(arrySeconds[0]);
+			// The seconds keep their fraction, with "." as the decimal point in any culture. For
+			// "38 54 17.08 N": 38 + 54/60 + 17.08/3600 = 38.904744.
+			secondsDecimal = Convert.ToDouble(arryMinSeconds[2], System.Globalization.CultureInfo.InvariantCulture);
 			degrees = Convert.ToDouble(arryMinSeconds[0]);
 
 			// minutes are 1/60th of a degree
@@ -275,6 +275,7 @@ namespace SybeTia.Core
 			// convert to a string value.
 			string DegreesString = Convert.ToString(degrees);
 			string decimalfomat = String.Format("{0:0.000000}", degrees);
+			return degrees;
 		}
 
   }

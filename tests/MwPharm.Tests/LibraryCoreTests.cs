@@ -35,6 +35,13 @@ namespace MwPharm.Tests
         }
 
         [Fact]
+        public void GprmcDegreeToDecimal()
+        {
+            Assert.Equal(38.904744, GPRMC.DegreeToDecimal("38 54 17.08 N"), 6);
+            Assert.Equal(-77.036111, GPRMC.DegreeToDecimal("77 2 10 W"), 6);
+        }
+
+        [Fact]
         public void GeoLocationParse()
         {
             GeoLocation loc = GeoLocation.Parse("38°54'17\"N,77°2'10\"W");
