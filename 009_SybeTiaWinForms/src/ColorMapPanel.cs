@@ -69,7 +69,7 @@ namespace SybeTia.WinForms
         }
 
         /// <summary>
-        /// The Width of ColormapPanel
+        /// The Width of ColormapPanel, or its height when vertical, as read at the last draw
         /// </summary>
         public double ColorMapPanelWidth
         {
@@ -133,6 +133,7 @@ namespace SybeTia.WinForms
         {
             // Tile widths depend on the current width, so every resize repaints the whole strip.
             this.Invalidate();
+            base.OnResize(e);
         }
 
         /// <summary>
@@ -146,6 +147,7 @@ namespace SybeTia.WinForms
                 Graphics g = e.Graphics;
                 CreateColormap(colorMapType, colorCount, minimum, maximum, alpha, g);
             }
+            base.OnPaint(e);
         }
 
         /// <summary>
@@ -154,16 +156,16 @@ namespace SybeTia.WinForms
         public void CreateColormap(ColorMapType colorMapType, int clrCount, double minimum, double maximum, byte alpha, Graphics g)
         {
             // Size is read again on every draw, because the control may have been resized since
-            // construction.
-            colorMapPanelHeight = this.Height;
-            colorMapPanelWidth = this.Width;
-            Color[] clrs = ColorMap.Create(this.ColorMapType, clrCount, minimum, maximum, alpha);
+            // construction. When vertical, the strip runs along the height, so the two swap.
+            colorMapPanelHeight = isHorizontal ? this.Height : this.Width;
+            colorMapPanelWidth = isHorizontal ? this.Width : this.Height;
+            Color[] clrs = ColorMap.Create(colorMapType, clrCount, minimum, maximum, alpha);
             // If the width of the Panel is smaller than the color count, create panel with the width of the panel.
             if (colorMapPanelWidth < clrCount)
             {
                 // Each color gets at least one pixel. For example width 100 with 256 colors draws
                 // 100 colors one pixel wide.
-                clrs = ColorMap.Create(this.ColorMapType, (int)colorMapPanelWidth, minimum, maximum, alpha);
+                clrs = ColorMap.Create(colorMapType, (int)colorMapPanelWidth, minimum, maximum, alpha);
                 clrCount = (int)colorMapPanelWidth;
             }
             // colorWidth may be fractional and positions are rounded. For example width 432 with
@@ -174,16 +176,19 @@ namespace SybeTia.WinForms
                 positionX = (int)Math.Round(i * colorWidth, MidpointRounding.AwayFromZero);
                 Rectangle rect;
                 // Vertical layout swaps the coordinates of the same rectangle, so the control's
-                // width still sets the step between colors.
+                // height, read above as the width, sets the step between colors.
                 if (isHorizontal == true)
                 { rect = new Rectangle(positionX, positionY, (int)colorWidth, colorMapPanelHeight); }
                 else
                 { rect = new Rectangle(positionY, positionX, colorMapPanelHeight, (int)colorWidth); }
                 // The outline in the same color draws one pixel past the fill's right and bottom
                 // edge, covering the gap left when colorWidth is truncated.
-                Pen p = new Pen(clrs[i]);
-                g.FillRectangle(new SolidBrush(clrs[i]), rect);
-                g.DrawRectangle(p, rect);
+                using (Pen p = new Pen(clrs[i]))
+                using (SolidBrush b = new SolidBrush(clrs[i]))
+                {
+                    g.FillRectangle(b, rect);
+                    g.DrawRectangle(p, rect);
+                }
             }
         }
 

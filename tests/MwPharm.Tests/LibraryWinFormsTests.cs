@@ -66,6 +66,9 @@ namespace MwPharm.Tests
             Bitmap bitmap = Draw(new ColorMapPanel { ColorMapType = ColorMapType.Hot, ColorCount = 4 }, 40, 10);
             Assert.Equal(colors[0].ToArgb(), bitmap.GetPixel(5, 5).ToArgb());
             Assert.Equal(colors[3].ToArgb(), bitmap.GetPixel(35, 5).ToArgb());
+            bitmap = Draw(new ColorMapPanel { ColorMapType = ColorMapType.Hot, ColorCount = 4, IsHorizontal = false }, 10, 40);
+            Assert.Equal(colors[0].ToArgb(), bitmap.GetPixel(5, 5).ToArgb());
+            Assert.Equal(colors[3].ToArgb(), bitmap.GetPixel(5, 35).ToArgb());
         }
 
         [Fact]
