@@ -53,11 +53,10 @@ namespace SybeTia.WinForms
             get { return max; }
             set
             {
-                // A maximum below the minimum pulls the minimum down with it, so the minimum can
-                // become negative here.
-                if (value < min)
-                    min = value;
-                max = value;
+                // A value at or below the minimum leaves the maximum unchanged, as the minimum
+                // does, so the range never becomes zero.
+                if (value > min)
+                    max = value;
                 if (val > max)
                     val = max;
                 Invalidate();
@@ -82,7 +81,7 @@ namespace SybeTia.WinForms
 
                 // Only the strip between the old and new bar ends is repainted. Example: width
                 // 200, range 0..100, value going from 30 to 60 gives an old end of 60 px and a new
-                // end of 120 px, so the region is X 58, width 60.
+                // end of 120 px, so the region is X 58, width 62.
                 float f;
                 Rectangle newSize = ClientRectangle;
                 Rectangle prevSize = ClientRectangle;
@@ -95,7 +94,7 @@ namespace SybeTia.WinForms
                 if (newSize.Width > prevSize.Width)
                 {
                     updatedRegion.X = prevSize.Size.Width - 2;
-                    updatedRegion.Width = newSize.Width - prevSize.Width;
+                    updatedRegion.Width = newSize.Width - prevSize.Width + 2;
                 }
                 else
                 {
@@ -118,6 +117,7 @@ namespace SybeTia.WinForms
         protected override void OnResize(EventArgs e)
         {
             Invalidate();
+            base.OnResize(e);
         }
 
         /// <summary>
@@ -135,6 +135,7 @@ namespace SybeTia.WinForms
 
             Draw3DBorder(g);
 
+            base.OnPaint(e);
         }
 
         /// <summary>
@@ -183,10 +184,12 @@ namespace SybeTia.WinForms
                     {
                         recFill.X = recDraw.X = (int)Math.Ceiling((range.Maximum - min) * multiplier);
                         recFill.Width = recDraw.Width = (int)((valx - range.Maximum) * multiplier);
-                        g.FillRectangle(new SolidBrush(Color.FromArgb(  // Blednejsi pozadi 
-                            Alpha, ForeColor)), recFill);
+                        using (SolidBrush b = new SolidBrush(Color.FromArgb(  // Blednejsi pozadi 
+                            Alpha, ForeColor)))
+                            g.FillRectangle(b, recFill);
                         recDraw.Y = startPoint;      // Tenka cara
-                        g.FillRectangle(new SolidBrush(ForeColor), recDraw);
+                        using (SolidBrush b = new SolidBrush(ForeColor))
+                            g.FillRectangle(b, recDraw);
                         Console.WriteLine("prvni - " + (recFill.X + recFill.Width).ToString());
                         knownPoint = recFill.Width + recFill.X;
                     }
@@ -200,10 +203,12 @@ namespace SybeTia.WinForms
                     Console.WriteLine("druhy - " + recFill.X.ToString());
 
                     recFill.Width = recDraw.Width = (int)Math.Ceiling((range.Maximum - range.Minimum) * multiplier);
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(
-                        Alpha, range.BarColor)), recFill);
+                    using (SolidBrush b = new SolidBrush(Color.FromArgb(
+                        Alpha, range.BarColor)))
+                        g.FillRectangle(b, recFill);
 
-                    g.FillRectangle(new SolidBrush(range.BarColor), recDraw);
+                    using (SolidBrush b = new SolidBrush(range.BarColor))
+                        g.FillRectangle(b, recDraw);
                     
                 }
                 else
@@ -214,7 +219,8 @@ namespace SybeTia.WinForms
                             valx = val;
                         recFill.X = (int)((range.Maximum - min) * multiplier);
                         recFill.Width = (int)Math.Ceiling((valx - range.Maximum) *multiplier);
-                        g.FillRectangle(new SolidBrush(ForeColor), recFill);
+                        using (SolidBrush b = new SolidBrush(ForeColor))
+                            g.FillRectangle(b, recFill);
                     }
                     if (val < range.Maximum)
                         valx = val;
@@ -222,12 +228,14 @@ namespace SybeTia.WinForms
                         valx = range.Maximum;
                     recFill.X = (int)((range.Minimum - min) * multiplier);
                     recFill.Width = (int)Math.Ceiling((valx - range.Minimum) * multiplier);
-                    g.FillRectangle(new SolidBrush(range.BarColor), recFill);
+                    using (SolidBrush b = new SolidBrush(range.BarColor))
+                        g.FillRectangle(b, recFill);
                 }
             }
             
-            g.DrawLine(new Pen(Brushes.White, 2), 
-                new Point(0, startPoint - 2), new Point(Width, startPoint - 2));     // Horni odlesk na tmavo
+            using (Pen p = new Pen(Brushes.White, 2))
+                g.DrawLine(p, 
+                    new Point(0, startPoint - 2), new Point(Width, startPoint - 2));     // Horni odlesk na tmavo
             
         }
 

@@ -80,6 +80,10 @@ namespace MwPharm.Tests
             Bitmap bitmap = Draw(bar, 100, 20);
             Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(25, 8).ToArgb());
             Assert.NotEqual(Color.Red.ToArgb(), bitmap.GetPixel(75, 8).ToArgb());
+            // A maximum equal to the minimum would leave no range; the bar keeps its own.
+            bar.Maximum = bar.Minimum;
+            bitmap = Draw(bar, 100, 20);
+            Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(25, 8).ToArgb());
         }
 
         [Fact]
