@@ -93,9 +93,12 @@ namespace SybeTia.WinForms
 			tmPopupDelay.Enabled=true;
 		}
 
+		/// <summary>
+		/// An aborted load is no failure: the panel hides as after a completed one.
+		/// </summary>
 		private void loader_LoadingAborted( object sender, EventArgs e )
 		{
-			btShowError.Visible = true;
+			this.SetDelayedVisibility( false );
 		}
 
 		private void VisualSetup( bool failed )
@@ -186,12 +189,16 @@ namespace SybeTia.WinForms
 
 		/// <summary>
 		/// After a failure this button reads "Reload" and starts a new asynchronous load instead of
-		/// aborting.
+		/// aborting; the panel then shows the loading state again, so a further click aborts.
 		/// </summary>
 		private void btAbort_Click( object sender, EventArgs e )
 		{
 			if (LastLoadingFailed)
+			{
+				LastLoadingFailed = false;
+				VisualSetup( false );
 				this.LoadDataAsync();
+			}
 			else
 				loader.AbortLoading();
 		}

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -40,6 +41,15 @@ namespace MwPharm.Tests
             Bitmap bitmap = new Bitmap(width, height);
             control.DrawToBitmap(bitmap, new Rectangle(0, 0, width, height));
             return bitmap;
+        }
+
+        static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
         }
 
         [Fact]
@@ -95,6 +105,35 @@ namespace MwPharm.Tests
             Assert.Equal(bar.BackColor.ToArgb(), bitmap.GetPixel(5, 20).ToArgb());
             Assert.Equal(Color.Lime.ToArgb(), bitmap.GetPixel(15, 15).ToArgb());
             Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(15, 80).ToArgb());
+        }
+
+        [Fact]
+        public void LoaderPanelReloadsAfterAFailureAndHidesWhenAborted()
+        {
+            int loads = 0;
+            using (BackgroundDataLoaderPanel panel = new BackgroundDataLoaderPanel { PopupDelay = 10 })
+            {
+                // The first load fails, the second runs until it is aborted and then takes a moment
+                // to stop, within the second that the loader waits for it.
+                panel.DataNeeded += delegate
+                {
+                    if (++loads == 1) throw new InvalidOperationException("down");
+                    try { System.Threading.Thread.Sleep(10000); }
+                    finally { System.Threading.Thread.Sleep(300); }
+                };
+                Button button = (Button)panel.Controls["btAbort"];
+                panel.LoadDataAsync();
+                Pump(() => panel.LastLoadingFailed && panel.Visible);
+                Assert.Equal("Reload", button.Text);
+                button.PerformClick();
+                Assert.Equal("Abort", button.Text);
+                Pump(() => panel.LoadingInProgress);
+                button.PerformClick();
+                Pump(() => !panel.Visible);
+                Assert.False(panel.Visible);
+                Assert.Equal(2, loads);
+                Assert.False(panel.Controls["btShowError"].Visible);
+            }
         }
 
         [Fact]
