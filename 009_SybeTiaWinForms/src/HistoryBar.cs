@@ -215,10 +215,12 @@ namespace SybeTia.WinForms
             base.OnPaintBackground(e);
 
             // draw the warnning grid
-            e.Graphics.DrawLine(new Pen(WarningGridColor, 1.0f), 0, Size.Height - (Size.Height * (LowerWarning - Min) / (Max - Min)), Size.Width, Size.Height - (Size.Height * (LowerWarning - Min) / (Max - Min)));
+            using (Pen gridPen = new Pen(WarningGridColor, 1.0f))
+                e.Graphics.DrawLine(gridPen, 0, Size.Height - (Size.Height * (LowerWarning - Min) / (Max - Min)), Size.Width, Size.Height - (Size.Height * (LowerWarning - Min) / (Max - Min)));
             // Grid lines use the same integer scaling as the bars. With height 100 and the
             // defaults, the lower line is at y 85 and the upper at y 25.
-            e.Graphics.DrawLine(new Pen(WarningGridColor, 1.0f), 0, Size.Height - (Size.Height * (UpperWarning - Min) / (Max - Min)), Size.Width, Size.Height - (Size.Height * (UpperWarning - Min) / (Max - Min)));
+            using (Pen gridPen = new Pen(WarningGridColor, 1.0f))
+                e.Graphics.DrawLine(gridPen, 0, Size.Height - (Size.Height * (UpperWarning - Min) / (Max - Min)), Size.Width, Size.Height - (Size.Height * (UpperWarning - Min) / (Max - Min)));
 
             // Calculate the number of samples that are in the display
             int normalBarsWidth = Width - LastBarWidth - LastBarGap;
@@ -289,6 +291,13 @@ namespace SybeTia.WinForms
                     }
                 }
             }
+
+            // The pens are made anew on every paint, so they are released here.
+            barPen.Dispose();
+            lastBarPen.Dispose();
+            upperWarnningPen.Dispose();
+            lowerWarnningPen.Dispose();
+            interpolatedPen.Dispose();
         }
     }
 }
