@@ -77,11 +77,12 @@ namespace SybeTia.WinForms
             else
                 H = ((R - G) / (max - min)) * 60.0 + 240.0;
 
-            // The lower bound stops a divide by zero for black, where L is 0; below it saturation
-            // is 0. Pure red (255,0,0) gives L 0.5 and S 1 / (2 * 0.5) = 1.
+            // The lower bound stops a divide by zero for black, where L is 0, and the upper one for
+            // white, where L is 1; outside them saturation is 0. Pure red (255,0,0) gives L 0.5
+            // and S 1 / (2 * 0.5) = 1.
             if (0.0000001 <= L && L <= 0.5)
                 S = (max - min) / (2 * L);
-            else if (L > 0.5)
+            else if (L > 0.5 && L < 1.0)
                 S = (max - min) / (2 - 2 * L);
             else
                 S = 0.0;
