@@ -43,7 +43,7 @@ namespace SybeTia.WinForms
             DialogResult dr = DialogResult.Abort;
             try
             {
-                SendErrorDialog.ShowForm("Unhandled Thread Exception", e.Exception, true);
+                dr = SendErrorDialog.ShowForm("Unhandled Thread Exception", e.Exception, true);
                 if (UnhandledExceptionOccured != null)
                     UnhandledExceptionOccured(null, null);
             }
