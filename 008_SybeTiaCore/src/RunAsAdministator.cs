@@ -12,9 +12,11 @@ namespace SybeTia.Core
         {
             ProcessStartInfo psi = new ProcessStartInfo(filename);
             psi.Arguments = arguments;
-            Process p = Process.Start(psi);
-            // Returns only after the started process has ended.
-            p.WaitForExit();
+            using (Process p = Process.Start(psi))
+            {
+                // Returns only after the started process has ended.
+                p.WaitForExit();
+            }
         }
     }
 }
