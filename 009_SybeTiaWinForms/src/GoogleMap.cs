@@ -77,6 +77,19 @@ namespace SybeTia.WinForms
             Document.InvokeScript("LookAt", new object[] { loc.Latitude, loc.Longitude, loc.Accuracy, ZoomLevel });
         }
 
+        /// <summary>
+        /// The timers belong to no container, so they are stopped and released with the control.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tmSchedule.Dispose();
+                tmDelay.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void GoogleMap_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             mapLoaded = true;
