@@ -135,10 +135,10 @@ namespace SybeTia.Core
       // The hemisphere sign applies to the whole sum, so degrees are expected unsigned. Minutes
       // and seconds are not range-checked. Example: 38°54'17"N gives 38 + 0.9 + 0.004722 =
       // 38.904722.
-      result.Latitude = double.Parse(Token[0], CultureInfo) + (double.Parse(Token[1], CultureInfo) / 60) + (double.Parse(Token[2], CultureInfo) / 60 / 60);
+      result.Latitude = double.Parse(Token[0], NumberStyles.Any, CultureInfo) + (double.Parse(Token[1], NumberStyles.Any, CultureInfo) / 60) + (double.Parse(Token[2], NumberStyles.Any, CultureInfo) / 60 / 60);
       if (Token[3].ToUpper() == "S") { result.Latitude *= -1; }
 
-      result.Longitude = double.Parse(Token[4], CultureInfo) + (double.Parse(Token[5], CultureInfo) / 60) + (double.Parse(Token[6], CultureInfo) / 60 / 60);
+      result.Longitude = double.Parse(Token[4], NumberStyles.Any, CultureInfo) + (double.Parse(Token[5], NumberStyles.Any, CultureInfo) / 60) + (double.Parse(Token[6], NumberStyles.Any, CultureInfo) / 60 / 60);
       if (Token[7].ToUpper() == "W") { result.Longitude *= -1; }
 
       // Valid is set only after both coordinates parsed.
