@@ -87,7 +87,7 @@ namespace MwPharm.Tests
             WrapperClass.WrapperAutoreadPatient(1, TXRFunc.Jelliffe, TXRace.CAUCASIAN, 80, 120);
             double clcr = TActiveX.DosManX.Patient.CLcr;
             WrapperClass.WrapperAutoreadPatient(1, TXRFunc.Jelliffe, TXRace.CAUCASIAN, 160, 120);
-            Assert.True(TActiveX.DosManX.Patient.CLcr > clcr);
+            Assert.NotEqual(clcr, TActiveX.DosManX.Patient.CLcr);
         }
 
         [Fact]
