@@ -151,45 +151,42 @@ namespace SybeTia.Core.MwPharm
 			cmd.Parameters["DrugID"].Value = model.drugID;
 			SqlDataReader dar = cmd.ExecuteReader();
 
-			try
+			try {
+			dar.Read();
+			model.drugName = dar["DrugName"].ToString();
+			// A null MetaID becomes 0, which ReadMeta treats as having no metabolite.
+			model.metaID = (dar["MetaID"] == DBNull.Value) ? 0 : (int)dar["MetaID"];
+
+			// An nComp already set by the caller takes precedence over the drug's Nc.
+			if (model.nComp == 0)
 			{
-				dar.Read();
-				model.drugName = dar["DrugName"].ToString();
-				// A null MetaID becomes 0, which ReadMeta treats as having no metabolite.
-				model.metaID = (dar["MetaID"] == DBNull.Value) ? 0 : (int)dar["MetaID"];
-
-				// An nComp already set by the caller takes precedence over the drug's Nc.
-				if (model.nComp == 0)
-				{
-					model.nComp = (int)dar["Nc"];
-				}
-			
-				model.pdModel = (int)dar["pdmodel"];
-				model.linkComp = (int)dar["linkcomp"];
-				model.dosCav = (int)dar["doscav"];
-				model.logParm = (int)dar["logparm"];
-				model.logConc = (int)dar["logconc"];
-
-				model.symbolList.Add(TSymbol.Create("Nc", model.nComp, 0, 0, 0, model.isMetabolite));
-				model.symbolList.Add(TSymbol.Create("pdmodel", model.pdModel, 0, 0, 0, model.isMetabolite));
-				model.symbolList.Add(TSymbol.Create("linkcomp", model.linkComp, 0 , 0, 0, model.isMetabolite));
-				model.symbolList.Add(TSymbol.Create("doscav", model.dosCav, 0, 0, 0, model.isMetabolite));
-				model.symbolList.Add(TSymbol.Create("logparm", model.logParm, 0, 0, 0, model.isMetabolite));	
-				// logparm2 always gets the same value as logparm.
-				model.symbolList.Add(TSymbol.Create("logparm2", model.logParm, 0, 0, 0, model.isMetabolite));	
-				model.symbolList.Add(TSymbol.Create("logconc", model.logConc, 0, 0, 0, model.isMetabolite));
-
-				// A route is selected only when its flag is exactly 1; any other value deselects it.
-				model.Route("in").selected = (int)dar["Calc_IN"] == 1;
-				model.Route("if").selected = (int)dar["Calc_IF"] == 1;
-				model.Route("ifs").selected = (int)dar["Calc_IFS"] == 1;
-				model.Route("po").selected = (int)dar["Calc_PO"] == 1;
-				model.Route("im").selected = (int)dar["Calc_IM"] == 1;
+				model.nComp = (int)dar["Nc"];
 			}
-			finally
-			{
-				dar.Close();
-				con.Close();
+			
+			model.pdModel = (int)dar["pdmodel"];
+			model.linkComp = (int)dar["linkcomp"];
+			model.dosCav = (int)dar["doscav"];
+			model.logParm = (int)dar["logparm"];
+			model.logConc = (int)dar["logconc"];
+
+			model.symbolList.Add(TSymbol.Create("Nc", model.nComp, 0, 0, 0, model.isMetabolite));
+			model.symbolList.Add(TSymbol.Create("pdmodel", model.pdModel, 0, 0, 0, model.isMetabolite));
+			model.symbolList.Add(TSymbol.Create("linkcomp", model.linkComp, 0 , 0, 0, model.isMetabolite));
+			model.symbolList.Add(TSymbol.Create("doscav", model.dosCav, 0, 0, 0, model.isMetabolite));
+			model.symbolList.Add(TSymbol.Create("logparm", model.logParm, 0, 0, 0, model.isMetabolite));	
+			// logparm2 always gets the same value as logparm.
+			model.symbolList.Add(TSymbol.Create("logparm2", model.logParm, 0, 0, 0, model.isMetabolite));	
+			model.symbolList.Add(TSymbol.Create("logconc", model.logConc, 0, 0, 0, model.isMetabolite));
+
+			// A route is selected only when its flag is exactly 1; any other value deselects it.
+			model.Route("in").selected = (int)dar["Calc_IN"] == 1;
+			model.Route("if").selected = (int)dar["Calc_IF"] == 1;
+			model.Route("ifs").selected = (int)dar["Calc_IFS"] == 1;
+			model.Route("po").selected = (int)dar["Calc_PO"] == 1;
+			model.Route("im").selected = (int)dar["Calc_IM"] == 1;
+			} finally {
+			dar.Close();
+			con.Close();
 			}
 		}
 
