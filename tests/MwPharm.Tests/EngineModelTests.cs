@@ -65,7 +65,7 @@ namespace MwPharm.Tests
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("cs-CZ");
                 TModel model = new TModel(1, 1) { nComp = 1 };
-                model.symbolList.Add(TSymbol.Create("V1", 50, 0, 0, 0, false));
+                model.symbolList.Add(TSymbol.Create("V1", 50.5, 0, 0, 0, false));
                 model.symbolList.Add(TSymbol.Create("CLm", 5, 0, 0, 0, false));
                 model.eventList.Add(new TEvent(new DateTime(2020, 1, 1, 8, 0, 0)) { dose = 2.5, roa = 3, tint = 10, ndos = 1 });
                 model.Build(false);
@@ -75,7 +75,7 @@ namespace MwPharm.Tests
                 TActiveX.ModManX.SimOutput += output;
                 try { TActiveX.ModManX.Simulate(); }
                 finally { TActiveX.ModManX.SimOutput -= output; }
-                Assert.Equal(2.5 / 50, points[0][1], 9);
+                Assert.Equal(2.5 / 50.5, points[0][1], 9);
                 Assert.Equal(22, points[99][0], 6);
             }
             finally

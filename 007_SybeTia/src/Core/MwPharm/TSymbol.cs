@@ -86,22 +86,22 @@ namespace SybeTia.Core.MwPharm {
         /// </summary>
         public void MakeLine() {
             if (!keyval) {
-                // Numbers are written with the current culture's format, so the decimal separator
-                // follows the machine's settings.
-                line = TUtility.FormatLine(2, obj + "." + symbol, value.ToString());
+                // Numbers are written in the invariant culture, as the model file's other numbers,
+                // so the decimal separator is a point whatever the machine's settings.
+                line = TUtility.FormatLine(2, obj + "." + symbol, value.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 switch (section) {
                     case "VARIABLES":
                         line = line + TUtility.FormatLine(2, status.ToString());
                         break;
                     case "PARAMETERS":
-                        line = line + TUtility.FormatLine(2, status.ToString(), sd.ToString(), dist.ToString());
+                        line = line + TUtility.FormatLine(2, status.ToString(), sd.ToString(System.Globalization.CultureInfo.InvariantCulture), dist.ToString());
                         break;
                     case "POPULATION":
-                        line = line + TUtility.FormatLine(2, sd.ToString(), dist.ToString());
+                        line = line + TUtility.FormatLine(2, sd.ToString(System.Globalization.CultureInfo.InvariantCulture), dist.ToString());
                         break;
                 }
             } else {
-                line = value.ToString();
+                line = value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 
