@@ -61,7 +61,7 @@ namespace SybeTia.Core
         }
 
         /// <summary>
-        /// GpxPerson writes its element as "metadata"; the schema's "author" is read too.
+        /// GpxPerson writes its element as the schema's "author"; "metadata" is read too.
         /// </summary>
         private static GpxMetadata ReadMetadata(XmlElement e)
         {
