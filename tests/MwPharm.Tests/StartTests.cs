@@ -1,8 +1,11 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SybeTia.Core.MwPharm;
@@ -63,6 +66,38 @@ namespace MwPharm.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
                 Thread.CurrentThread.CurrentUICulture = ui;
             }
+        }
+
+        [Fact]
+        public void LoginOkShowsNoPassword()
+        {
+            string server = new SqlConnectionStringBuilder(TestDatabase.Start()).DataSource;
+            var texts = new List<string>();
+            using (var form = new MwPharmLoginForm())
+            using (System.Windows.Forms.Timer click = new System.Windows.Forms.Timer { Interval = 100, Enabled = true }, close = new System.Windows.Forms.Timer { Interval = 100, Enabled = true })
+            {
+                Func<string, Control> field = name => (Control)typeof(SybeTia.WinForms.LoginForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                click.Tick += delegate
+                {
+                    click.Stop();
+                    field("edServer").Text = server;
+                    field("edDatabase").Text = field("edLogin").Text = "sa";
+                    field("edPassword").Text = "Secret1";
+                    ((RadioButton)field("rbSqlLogin")).Checked = true;
+                    ((Button)form.AcceptButton).PerformClick();
+                };
+                // Closes each message box the OK opens and keeps its text.
+                close.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().Last();
+                    if (box == form) return;
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.Close();
+                };
+                Assert.Equal(DialogResult.OK, form.ShowDialog());
+            }
+            Assert.Contains(texts, t => t.StartsWith("Settings Saved"));
+            Assert.DoesNotContain(texts, t => t.Contains("Secret1"));
         }
 
         [Fact]
