@@ -674,16 +674,9 @@ namespace SybeTia.Core.MwPharm
                 //********************************************                
                 TModel tmodel = new TModel(patID, drugID);
                 tmodel.nComp = Ncomp;
-                try
-                {
-                    // A failure while reading the model is passed on to the catch below, which
-                    // shows the drug error; no dose is calculated from a partial model.
-                    TModelReader.ReadModel(tmodel, individual);
-                }
-                catch (Exception e)
-                {                   
-                    throw;
-                }
+                // A failure while reading the model goes to the catch below, which shows the drug
+                // error; no dose is calculated from a partial model.
+                TModelReader.ReadModel(tmodel, individual);
 
                 // Ncomp is assigned again after ReadModel, so a compartment count loaded from the
                 // model never overrides the caller's value.
